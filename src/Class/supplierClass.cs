@@ -1,0 +1,111 @@
+using Dapper;
+using MySqlConnector;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SoftwareApotek.Class {
+    public class tb_konsumen
+    {
+        public string kode { get; set; }
+        public string nama { get; set; }
+        public string telp { get; set; }
+        public double diskon { get; set; }
+        public string alamat { get; set; }
+        public string keterangan { get; set; }
+        public string harga { get; set; }
+    }   
+    public class supplierClass
+    {
+        public string Pesan { get; set; }
+        
+        public string KodeBaru()
+        {
+            string kode = "";
+            string sql = "Select max(kode) from tb_konsumen where kode<'999'";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                kode = konek.QueryFirstOrDefault<string>(sql);
+                return kode;
+            }
+        }
+
+        public void Insert(tb_konsumen tb_Konsumen)
+        {
+            string sql = "INSERT INTO tb_konsumen SET " +
+                "kode=@kode," +
+                "nama=@nama," +
+                "telp=@telp," +
+                "diskon=@diskon," +
+                "alamat=@alamat," +
+                "keterangan=@keterangan " +
+
+                "ON DUPLICATE KEY UPDATE nama=@nama," +
+                "telp=@telp," +
+                "diskon=@diskon," +
+                "alamat=@alamat," +
+                "keterangan=@keterangan," +
+                "harga=@harga";
+
+
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                konek.Execute(sql, tb_Konsumen);
+            }
+        }
+
+        public void Delete(string kodeHapus)
+        {
+            string sql = "update  tb_konsumen set hapus='Y' where kode=@kode";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                konek.Execute(sql, new { kode = kodeHapus});
+            }
+        }
+
+        public string GetHarga(string kode)
+        {
+            string harga = "0";
+            string sql = "select harga from tb_konsumen where kode=@kode";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+               harga = konek.ExecuteScalar<string>(sql, new { kode = kode});
+                return harga;
+            }
+        }
+
+        public List<tb_konsumen> GetDataKonsumen(string cari)
+        {
+            string sql = "Select * from tb_konsumen where hapus='N' AND nama like @cari";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                List<tb_konsumen> dbkonsumen = new();
+                dbkonsumen = konek.Query<tb_konsumen>(sql, new { cari = "%" + cari + "%" }).ToList();
+                return dbkonsumen;
+            }
+        }
+
+        public tb_konsumen GetKonsumen(string kode)
+        {
+            string sql = "Select * from tb_konsumen where kode=@kode";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                tb_konsumen dbkonsumen = new();
+                dbkonsumen = konek.QueryFirstOrDefault<tb_konsumen>(sql, new { kode = kode });
+                return dbkonsumen;
+            }
+        }
+
+
+
+        public List<tb_supplier> GetSupplier()
+        {
+            string sql = "Select * from tb_supplier where hapus='N'";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                List<tb_supplier> dbsupplier = new();
+                dbsupplier = konek.Query<tb_supplier>(sql).ToList();
+                return dbsupplier;
+            }
+        }
+    }
+}
