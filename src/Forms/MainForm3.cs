@@ -356,7 +356,7 @@ from barang where min_stok>0 AND ((stok+stok_gudang)<min_stok)";
 
         private void imporDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ImporDataExcels frm = new ImporDataExcels();
+            ImporExcelForm frm = new ImporExcelForm();
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
         }

@@ -1,0 +1,9 @@
+using Syncfusion.WinForms.Controls;
+
+namespace SoftwareApotek.Forms.Barang
+{
+    public class barcodeFrm : SfForm
+    {
+
+    }
+}

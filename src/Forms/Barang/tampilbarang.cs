@@ -1,0 +1,9 @@
+using Syncfusion.WinForms.Controls;
+
+namespace SoftwareApotek.Forms.Barang
+{
+    public class tampilbarang : SfForm
+    {
+        public string kodeBarang;
+    }
+}

@@ -1,0 +1,9 @@
+using Syncfusion.WinForms.Controls;
+
+namespace SoftwareApotek.Forms.Pembelian
+{
+    public class BayarHutangForm : SfForm
+    {
+
+    }
+}

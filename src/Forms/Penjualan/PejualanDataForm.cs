@@ -1,0 +1,9 @@
+using Syncfusion.WinForms.Controls;
+
+namespace SoftwareApotek.Forms
+{
+    public class PejualanDataForm : SfForm
+    {
+
+    }
+}

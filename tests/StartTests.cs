@@ -1,0 +1,88 @@
+using SoftwareApotek.Class;
+using SoftwareApotek.Forms;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SoftwareApotek.Tests
+{
+    public class StartTests
+    {
+        LoginForm Login(string no, string pass, Ui ui)
+        {
+            var login = new LoginForm();
+            login.Show();
+            Ui.Get<Control>(login, "noKaryawanTxt").Text = no;
+            Ui.Get<Control>(login, "passwordTxt").Text = pass;
+            Ui.Click(login, "masukBtn_Click");
+            Ui.Pump(100);
+            return login;
+        }
+
+        [Fact]
+        public void SeedLoginOpensMainWindowAndLogoutReturnsToLogin()
+        {
+            VarGlobal.Divisi = VarGlobal.Operator = null;
+            using (var ui = new Ui())
+            {
+                var login = Login("1", "admin", ui);
+                Assert.Equal("1", VarGlobal.Operator);
+                Assert.Equal("Owner", VarGlobal.Divisi);
+                var main = Application.OpenForms.OfType<MainForm3>().Single(f => !f.IsDisposed);
+                Assert.Contains("(Owner)", main.Text);
+                Assert.False(login.Visible);
+
+                // Logout shows a new login modally; its own login hides it and opens a new main window.
+                var ui2 = new Ui(f =>
+                {
+                    if (!(f is LoginForm l)) return false;
+                    Ui.Get<Control>(l, "noKaryawanTxt").Text = "1";
+                    Ui.Get<Control>(l, "passwordTxt").Text = "admin";
+                    Ui.Click(l, "masukBtn_Click");
+                    return true;
+                });
+                Ui.Click(main, "logoutToolStripMenuItem_Click");
+                ui2.Dispose();
+                Assert.True(main.IsDisposed);
+                var baru = Application.OpenForms.OfType<MainForm3>().Single(f => !f.IsDisposed);
+                baru.Dispose();
+                login.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordOrEmptyFieldIsRefused()
+        {
+            VarGlobal.Operator = null;
+            using (var ui = new Ui())
+            {
+                Login("1", "salah", ui).Dispose();
+                Login("", "admin", ui).Dispose();
+                Assert.Null(VarGlobal.Operator);
+                Assert.Equal(2, ui.Messages.Count);
+                Assert.Contains("salah", ui.Messages[0]);
+                Assert.Contains("harus diisi", ui.Messages[1]);
+            }
+            VarGlobal.Operator = "1";
+        }
+
+        [Fact]
+        public void StokClassMovesShopAndWarehouseStock()
+        {
+            string kode = TestDb.Barang(stok: 10, stokGudang: 4);
+            using (var con = new MySqlConnector.MySqlConnection(VarGlobal.Constring))
+            {
+                con.Open();
+                var tr = con.BeginTransaction();
+                var stok = new StokClass();
+                stok.InsertStok(new tb_kartu_stok { kode_barang = kode, tanggal = System.DateTime.Now, no_nota = "X1", transaksi = "Tes", masuk = 5, keluar = 2 }, con, tr);
+                stok.InsertStokGD(new tb_kartu_stok { kode_barang = kode, tanggal = System.DateTime.Now, no_nota = "X1", transaksi = "Tes", masuk = 0, keluar = 3 }, con, tr);
+                stok.InsertStokSync(new System.Collections.Generic.List<tb_kartu_stok> { new tb_kartu_stok { kode_barang = kode, no_nota = "X2", masuk = 7 } }, con, tr).Wait();
+                tr.Commit();
+            }
+            Assert.Equal(13, TestDb.Scalar<double>("select stok from barang where kode_barang=@kode", new { kode }));
+            Assert.Equal(1, TestDb.Scalar<double>("select stok_gudang from barang where kode_barang=@kode", new { kode }));
+            Assert.Equal("Toko,gd,Toko", TestDb.Scalar<string>("select group_concat(lokasi order by id) from tb_kartu_stok where kode_barang=@kode", new { kode }));
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace SoftwareApotek.Tests
+{
+    /// <summary>
+    /// Drives forms as a user would: reads their controls, calls their handlers, pumps messages,
+    /// and answers every modal window (message boxes and dialogs) so that no test waits on one.
+    /// </summary>
+    public sealed class Ui : IDisposable
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        readonly Timer timer = new Timer { Interval = 30 };
+        readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly Func<Form, bool> dialog;
+        public readonly List<string> Messages = new List<string>();
+        public DialogResult Jawab = DialogResult.Yes;
+
+        /// <summary>dialog gets each other modal form once; it returns true when it has handled it.</summary>
+        public Ui(Func<Form, bool> dialog = null)
+        {
+            this.dialog = dialog;
+            timer.Tick += (s, e) => Answer();
+            timer.Start();
+        }
+
+        void Answer()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!f.Visible || seen.Contains(f)) continue;
+                if (f.GetType().Name.Contains("MessageBox"))
+                {
+                    seen.Add(f);
+                    Messages.Add(f.GetType().GetFields(All).Where(x => x.FieldType == typeof(string))
+                        .Select(x => (string)x.GetValue(f)).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text) ?? f.Text);
+                    f.DialogResult = f.AcceptButton != null && Jawab == DialogResult.OK ? DialogResult.OK : Jawab;
+                    f.Close();
+                }
+                else if (f.Modal && dialog != null)
+                {
+                    seen.Add(f);
+                    dialog(f);
+                }
+            }
+        }
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
+
+        public static T Get<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, All);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            var m = o.GetType().GetMethods(All).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        /// <summary>Calls an event handler as a click does.</summary>
+        public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
+
+        /// <summary>Pumps messages until cond holds; false when it did not within ms.</summary>
+        public static bool Until(Func<bool> cond, int ms = 15000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!cond())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>Pumps messages for a while, so that awaited work and its continuations finish.</summary>
+        public static void Pump(int ms = 300) { Until(() => false, ms); }
+    }
+}
