@@ -33,16 +33,12 @@ namespace SoftwareApotek.Tests
                 Assert.False(login.Visible);
 
                 // Logout shows a new login modally; its own login hides it and opens a new main window.
-                var ui2 = new Ui(f =>
+                ui.Open<LoginForm>(() => Ui.Click(main, "logoutToolStripMenuItem_Click"), l =>
                 {
-                    if (!(f is LoginForm l)) return false;
                     Ui.Get<Control>(l, "noKaryawanTxt").Text = "1";
                     Ui.Get<Control>(l, "passwordTxt").Text = "admin";
                     Ui.Click(l, "masukBtn_Click");
-                    return true;
                 });
-                Ui.Click(main, "logoutToolStripMenuItem_Click");
-                ui2.Dispose();
                 Assert.True(main.IsDisposed);
                 var baru = Application.OpenForms.OfType<MainForm3>().Single(f => !f.IsDisposed);
                 baru.Dispose();

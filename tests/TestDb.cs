@@ -11,7 +11,8 @@ using System.Windows.Forms;
 namespace SoftwareApotek.Tests
 {
     /// <summary>
-    /// The test database that run.sh loads from src/schema.sql (apotek_test on 127.0.0.1), with
+    /// The test database that db.sh loads from src/schema.sql (apotek_test on 127.0.0.1, or the
+    /// database named by APOTEK_DB), with
     /// db.Json and printer.txt written beside the program as the README sets them up.
     /// </summary>
     public static class TestDb
@@ -22,7 +23,7 @@ namespace SoftwareApotek.Tests
         static TestDb()
         {
             File.WriteAllText(Path.Combine(Application.StartupPath, "db.Json"),
-                "{\"server\":\"127.0.0.1\",\"database\":\"apotek_test\",\"user\":\"apotek\",\"password\":\"apotek\",\"port\":\"3306\"}");
+                "{\"server\":\"127.0.0.1\",\"database\":\"" + (Environment.GetEnvironmentVariable("APOTEK_DB") ?? "apotek_test") + "\",\"user\":\"apotek\",\"password\":\"apotek\",\"port\":\"3306\"}");
             File.WriteAllText(Path.Combine(Path.GetDirectoryName(typeof(BarangClass).Assembly.Location), "printer.txt"), Printer);
             VarGlobal.Constring = new databaseClass().Constring;
             VarGlobal.Operator = "1";

@@ -15,7 +15,7 @@ namespace SoftwareApotek.Tests
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         readonly Timer timer = new Timer { Interval = 30 };
         readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly Func<Form, bool> dialog;
+        Func<Form, bool> dialog;
         public readonly List<string> Messages = new List<string>();
         public DialogResult Jawab = DialogResult.Yes;
 
@@ -49,6 +49,30 @@ namespace SoftwareApotek.Tests
         }
 
         public void Dispose() { timer.Stop(); timer.Dispose(); }
+
+        /// <summary>
+        /// Runs click (a handler that shows a T modally), drives the T it opens with drive, then
+        /// closes it. Message boxes on the way are answered and kept in Messages; a failed assert
+        /// inside drive fails the test. Open calls may nest, for a dialog opened from a dialog.
+        /// </summary>
+        public T Open<T>(Action click, Action<T> drive) where T : Form
+        {
+            T opened = null;
+            Exception fault = null;
+            var before = dialog;
+            dialog = f =>
+            {
+                if (!(f is T t)) return before != null && before(f);
+                opened = t;
+                try { drive(t); } catch (Exception e) { fault = e; }
+                if (!t.IsDisposed) t.Close();
+                return true;
+            };
+            try { click(); } finally { dialog = before; }
+            if (fault != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fault).Throw();
+            if (opened == null) throw new InvalidOperationException(typeof(T).Name + " was not opened");
+            return opened;
+        }
 
         public static T Get<T>(object o, string name)
         {
