@@ -23,6 +23,8 @@ namespace SoftwareApotek.Tests
         public void SeedLoginOpensMainWindowAndLogoutReturnsToLogin()
         {
             VarGlobal.Divisi = VarGlobal.Operator = null;
+            string kurang = TestDb.Barang(stok: 1);
+            TestDb.Exec("update barang set min_stok=5 where kode_barang=@kurang", new { kurang });
             using (var ui = new Ui())
             {
                 var login = Login("1", "admin", ui);
@@ -31,6 +33,8 @@ namespace SoftwareApotek.Tests
                 var main = Application.OpenForms.OfType<MainForm3>().Single(f => !f.IsDisposed);
                 Assert.Contains("(Owner)", main.Text);
                 Assert.False(login.Visible);
+                var notif = Application.OpenForms.OfType<SoftwareApotek.Forms.Stok.NotifStokMin>().Single();
+                Assert.Contains(notif.dataMinus.Rows.Cast<System.Data.DataRow>(), r => (string)r["kode_barang"] == kurang);
 
                 // Logout shows a new login modally; its own login hides it and opens a new main window.
                 ui.Open<LoginForm>(() => Ui.Click(main, "logoutToolStripMenuItem_Click"), l =>
@@ -60,6 +64,38 @@ namespace SoftwareApotek.Tests
                 Assert.Contains("harus diisi", ui.Messages[1]);
             }
             VarGlobal.Operator = "1";
+        }
+
+        [Fact]
+        public void DatabaseSettingIsReadAndSavedAndAFailedPingIsShown()
+        {
+            string file = System.IO.Path.Combine(Application.StartupPath, "db.Json");
+            string asli = System.IO.File.ReadAllText(file);
+            try
+            {
+                using (var ui = new Ui())
+                {
+                    var login = new LoginForm();
+                    ui.Open<SettingDatabaseForm>(() => Ui.Click(login, "settingBtn_Click"), f =>
+                    {
+                        Assert.Equal("apotek", Ui.Get<Control>(f, "userTxt").Text);
+                        Ui.Get<Control>(f, "portTxt").Text = "1";
+                        Ui.Click(f, "simpanBtn_Click");
+                    });
+                    Assert.Equal("1", new databaseClass().ReadSetting().port);
+                    Ui.Get<Control>(login, "noKaryawanTxt").Text = "1";
+                    Ui.Get<Control>(login, "passwordTxt").Text = "admin";
+                    Ui.Click(login, "masukBtn_Click");
+                    login.Dispose();
+                    Assert.Equal("Database setting Tersimpan", ui.Messages[0]);
+                    Assert.StartsWith("Koneksi Database gagal", ui.Messages[1]);
+                }
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(file, asli);
+                VarGlobal.Constring = new databaseClass().Constring;
+            }
         }
 
         [Fact]

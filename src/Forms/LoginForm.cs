@@ -111,7 +111,7 @@ namespace SoftwareApotek.Forms
             this.masukBtn.Click += new EventHandler(this.masukBtn_Click);
             this.settingBtn.Location = new Point(20, 100);
             this.settingBtn.Name = "settingBtn";
-            this.settingBtn.Size = new Size(130, 30);
+            this.settingBtn.Size = new Size(170, 30);
             this.settingBtn.TabIndex = 3;
             this.settingBtn.Text = "Setting Database";
             this.settingBtn.Click += new EventHandler(this.settingBtn_Click);
