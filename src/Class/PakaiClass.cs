@@ -149,6 +149,11 @@ namespace SoftwareApotek.Class
 
                 }
 
+                if (list != null)
+                {
+                    barangClass.UpdateStokKeluar(list, con);
+                }
+
             }
 
 

@@ -49,6 +49,8 @@ namespace SoftwareApotek.Forms
             this.mnPenjualan = new System.Windows.Forms.ToolStripMenuItem();
             this.laporanPenjualanAsliToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.laporanPenjualanDetailToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnHitungResep = new System.Windows.Forms.ToolStripMenuItem();
+            this.laporanJualResepToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.analisaStokToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripSeparator();
             this.catatPemakaianBarangTokoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -281,6 +283,8 @@ namespace SoftwareApotek.Forms
             this.mnPenjualan,
             this.laporanPenjualanAsliToolStripMenuItem,
             this.laporanPenjualanDetailToolStripMenuItem,
+            this.mnHitungResep,
+            this.laporanJualResepToolStripMenuItem,
             this.analisaStokToolStripMenuItem1,
             this.toolStripMenuItem7,
             this.catatPemakaianBarangTokoToolStripMenuItem,
@@ -321,6 +325,20 @@ namespace SoftwareApotek.Forms
             this.laporanPenjualanDetailToolStripMenuItem.Size = new System.Drawing.Size(260, 24);
             this.laporanPenjualanDetailToolStripMenuItem.Text = "Laporan Penjualan Detail";
             this.laporanPenjualanDetailToolStripMenuItem.Click += new System.EventHandler(this.laporanPenjualanDetailToolStripMenuItem_Click);
+            // 
+            // mnHitungResep
+            // 
+            this.mnHitungResep.Name = "mnHitungResep";
+            this.mnHitungResep.Size = new System.Drawing.Size(260, 24);
+            this.mnHitungResep.Text = "Hitung Resep";
+            this.mnHitungResep.Click += new System.EventHandler(this.mnHitungResep_Click);
+            // 
+            // laporanJualResepToolStripMenuItem
+            // 
+            this.laporanJualResepToolStripMenuItem.Name = "laporanJualResepToolStripMenuItem";
+            this.laporanJualResepToolStripMenuItem.Size = new System.Drawing.Size(260, 24);
+            this.laporanJualResepToolStripMenuItem.Text = "Laporan Jual Resep";
+            this.laporanJualResepToolStripMenuItem.Click += new System.EventHandler(this.laporanJualResepToolStripMenuItem_Click);
             // 
             // analisaStokToolStripMenuItem1
             // 
@@ -556,6 +574,8 @@ namespace SoftwareApotek.Forms
         private System.Windows.Forms.ToolStripMenuItem mnPenjualan;
         private System.Windows.Forms.ToolStripMenuItem laporanPenjualanAsliToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem laporanPenjualanDetailToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mnHitungResep;
+        private System.Windows.Forms.ToolStripMenuItem laporanJualResepToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem analisaStokToolStripMenuItem1;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem7;
         private System.Windows.Forms.ToolStripMenuItem historyPembelianToolStripMenuItem;
