@@ -179,19 +179,19 @@ namespace SoftwareApotek.Class
             {
                 string sql =
                         " SELECT " +
-                        " tb_jual.no_nota, " +
-                        "tb_konsumen.nama, " +
-                        "tb_jual.tgl_nota, " +
-                        "tb_jual.kode_operator, " +
-                         "tb_jual.total_subtotal, " +
-                         "tb_jual.total_diskon, " +
-                         "tb_jual.grand_total, " +
-                        "tb_jual.pembulatan, " +
-                        "tb_jual.bayar, " +
-                        "tb_jual.status_nota " +
+                        " tb_retur_beli.no_nota, " +
+                        "tb_supplier.nama, " +
+                        "tb_retur_beli.tgl_nota, " +
+                        "tb_retur_beli.kode_operator, " +
+                         "tb_retur_beli.total_subtotal, " +
+                         "tb_retur_beli.total_diskon, " +
+                         "tb_retur_beli.grand_total, " +
+                        "tb_retur_beli.pembulatan, " +
+                        "tb_retur_beli.bayar, " +
+                        "tb_retur_beli.status_nota " +
                         " FROM " +
-                        "tb_jual " +
-                        "INNER JOIN tb_konsumen ON tb_jual.kode_konsumen = tb_konsumen.kode WHERE (tb_jual.tgl_nota BETWEEN @awal AND @akhir) " + filtertampil;
+                        "tb_retur_beli " +
+                        "INNER JOIN tb_supplier ON tb_retur_beli.kode_supp = tb_supplier.kode_supplier WHERE (tb_retur_beli.tgl_nota BETWEEN @awal AND @akhir) " + filtertampil;
                 conn.Open();
 
                 MySqlCommand cmd = new MySqlCommand
@@ -224,24 +224,20 @@ namespace SoftwareApotek.Class
                 string sql =
 
                 "SELECT" +
-                "        tb_jual_detail.no_nota, " +
-                "tb_jual_detail.no_resep," +
-                "tb_resep.nama_operator," +
-                " tb_jual_detail.kode_barang, " +
+                "        tb_retur_beli_detail.no_nota, " +
+                " tb_retur_beli_detail.kode_barang, " +
                 " barang.nama_barang, barang.kategori, " +
-                "tb_jual_detail.jumlah, " +
-                "tb_jual_detail.harga, " +
-                "tb_jual_detail.satuan, " +
-                " tb_jual_detail.subtotal" +
+                "tb_retur_beli_detail.jumlah, " +
+                "tb_retur_beli_detail.harga, " +
+                "tb_retur_beli_detail.satuan, " +
+                " tb_retur_beli_detail.subtotal" +
 
                 " FROM" +
-                " tb_jual_detail" +
+                " tb_retur_beli_detail" +
                 " LEFT JOIN barang " +
-                " ON tb_jual_detail.kode_barang = barang.kode_barang " +
-                " LEFT JOIN tb_resep" +
-                " ON tb_jual_detail.no_resep=tb_resep.no_resep " +
+                " ON tb_retur_beli_detail.kode_barang = barang.kode_barang " +
                 " WHERE" +
-                " tb_jual_detail.no_nota=@no_nota";
+                " tb_retur_beli_detail.no_nota=@no_nota";
 
                 conn.Open();
 
