@@ -37,7 +37,8 @@ namespace SoftwareApotek.Class {
                 "telp=@telp," +
                 "diskon=@diskon," +
                 "alamat=@alamat," +
-                "keterangan=@keterangan " +
+                "keterangan=@keterangan," +
+                "harga=@harga " +
 
                 "ON DUPLICATE KEY UPDATE nama=@nama," +
                 "telp=@telp," +
@@ -105,6 +106,25 @@ namespace SoftwareApotek.Class {
                 List<tb_supplier> dbsupplier = new();
                 dbsupplier = konek.Query<tb_supplier>(sql).ToList();
                 return dbsupplier;
+            }
+        }
+
+        public void InsertSupplier(tb_supplier supplier)
+        {
+            string sql = "INSERT INTO tb_supplier SET kode_supplier=@kode_supplier,nama=@nama,alamat=@alamat,telp=@telp " +
+                "ON DUPLICATE KEY UPDATE nama=@nama,alamat=@alamat,telp=@telp,hapus='N'";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                konek.Execute(sql, supplier);
+            }
+        }
+
+        public void DeleteSupplier(string kodeHapus)
+        {
+            string sql = "update tb_supplier set hapus='Y' where kode_supplier=@kode";
+            using (MySqlConnection konek = new(VarGlobal.Constring))
+            {
+                konek.Execute(sql, new { kode = kodeHapus });
             }
         }
     }

@@ -57,6 +57,9 @@ namespace SoftwareApotek.Forms.Barang
             this.ckode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cnama = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cHargaBeli = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ch2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ch3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ch4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.harga1_dec)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.harga2_dec)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hargaPokokRataDec)).BeginInit();
@@ -580,7 +583,10 @@ namespace SoftwareApotek.Forms.Barang
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ckode,
             this.cnama,
-            this.cHargaBeli});
+            this.cHargaBeli,
+            this.ch2,
+            this.ch3,
+            this.ch4});
             this.dataGridView1.Location = new System.Drawing.Point(6, 48);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
@@ -607,6 +613,12 @@ namespace SoftwareApotek.Forms.Barang
             this.cHargaBeli.HeaderText = "Harga Beli";
             this.cHargaBeli.Name = "cHargaBeli";
             this.cHargaBeli.ReadOnly = true;
+            this.ch2.HeaderText = "Harga 2";
+            this.ch2.Name = "ch2";
+            this.ch3.HeaderText = "Harga 3";
+            this.ch3.Name = "ch3";
+            this.ch4.HeaderText = "Harga 4";
+            this.ch4.Name = "ch4";
             // 
             // inputBarangForm
             // 
@@ -690,5 +702,8 @@ namespace SoftwareApotek.Forms.Barang
         private System.Windows.Forms.DataGridViewTextBoxColumn ckode;
         private System.Windows.Forms.DataGridViewTextBoxColumn cnama;
         private System.Windows.Forms.DataGridViewTextBoxColumn cHargaBeli;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ch2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ch3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ch4;
     }
 }
