@@ -243,9 +243,11 @@ namespace SoftwareApotek.Tests
                     var g = Ui.Get<DataGridView>(f, "dgExcel");
                     Assert.Equal(k2, (string)g[0, 1].Value);
                     Ui.Click(f, "sfButton2_Click");
-                    Assert.True(Ui.Until(() => Hasil(k2) != null, 30000));
+                    // The import shows its message from a worker thread once it has committed;
+                    // the form stays open until that message is answered.
+                    Assert.True(Ui.Until(() => ui.Messages.Contains("Data Telah Berhasil Di Impor"), 30000));
                 });
-                Assert.Contains("Impor data ke database", ui.Messages);
+                Assert.Equal(new[] { "Impor data ke database", "Data Telah Berhasil Di Impor" }, ui.Messages);
             }
             Assert.Equal("Impor Satu|PCS|5|5|1000.00|1500.00|5|5", Hasil(k1));
             Assert.Equal("Impor Dua|BOX|7|7|2000.00|2600.00|7|7", Hasil(k2));
