@@ -367,7 +367,7 @@ namespace SoftwareApotek.Tests
                         Set(f, "folderTxt", "");
                         Ui.Click(f, "backupBtn_Click");
                     });
-                    Assert.Equal(new[] { "No Karyawan dan Nama harus diisi", "No Karyawan dan Nama harus diisi", "Password Lama Salah", "Password Baru Kosong atau Tidak Sama",
+                    Assert.Equal(new[] { "No Karyawan dan Nama harus diisi", "No Karyawan dan Nama harus diisi", "Password Lama Salah", "Password Baru Tidak Sama",
                         "Pilih Barang", "Jumlah Stok Awal Tidak Boleh 0", "Pilih Folder" }, ui.Messages);
                 }
                 Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_operator where nama=@nama", new { nama }));

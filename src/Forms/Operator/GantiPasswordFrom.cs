@@ -41,7 +41,7 @@ namespace SoftwareApotek.Forms.Operator
         }
 
         /// <summary>
-        /// An empty new password is refused too, as the login refuses an empty password.
+        /// The old password must log in; the new one must be typed the same twice.
         /// </summary>
         private void simpanBtn_Click(object sender, EventArgs e)
         {
@@ -51,9 +51,9 @@ namespace SoftwareApotek.Forms.Operator
                 MessageBox.Show("Password Lama Salah", "Konfirmasi", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (passBaruTxt.Text == "" || passBaruTxt.Text != passUlangTxt.Text)
+            if (passBaruTxt.Text != passUlangTxt.Text)
             {
-                MessageBox.Show("Password Baru Kosong atau Tidak Sama", "Konfirmasi", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Password Baru Tidak Sama", "Konfirmasi", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             operatorClass.UpdatePassword(VarGlobal.Operator, passBaruTxt.Text);
