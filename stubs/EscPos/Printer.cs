@@ -35,6 +35,9 @@ namespace ESC_POS_USB_NET.Printer
         public void DoubleWidth2() { }
         public void FullPaperCut() { }
 
+        /// <summary>A CODE128 barcode, written into the text as "[CODE128 code]".</summary>
+        public void Code128(string code) { document.Append("[CODE128 ").Append(code).Append("]\n"); }
+
         /// <summary>Writes what was composed and starts a new document.</summary>
         public void PrintDocument()
         {

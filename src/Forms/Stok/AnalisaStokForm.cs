@@ -54,6 +54,7 @@ namespace SoftwareApotek.Forms.Stok
         private DataGridViewTextBoxColumn c_tgl_expired;
         private BindingSource analisaStokBindingSource;
         private SfButton sfButton2;
+        private SfButton expiredBtn;
         private System.ComponentModel.IContainer components = null;
         public AnalisaStokForm()
         {
@@ -519,6 +520,7 @@ namespace SoftwareApotek.Forms.Stok
             this.chkRubahHarga = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
             this.sfButton1 = new Syncfusion.WinForms.Controls.SfButton();
             this.sfButton2 = new Syncfusion.WinForms.Controls.SfButton();
+            this.expiredBtn = new Syncfusion.WinForms.Controls.SfButton();
             ((System.ComponentModel.ISupportInitialize)(this.cariBrgTxt)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgBarang)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.analisaStokBindingSource)).BeginInit();
@@ -812,6 +814,7 @@ namespace SoftwareApotek.Forms.Stok
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel2.Controls.Add(this.expiredBtn);
             this.panel2.Controls.Add(this.stok_tanggal);
             this.panel2.Controls.Add(this.StokLebih0);
             this.panel2.Controls.Add(this.asetBtn);
@@ -838,6 +841,18 @@ namespace SoftwareApotek.Forms.Stok
             this.stok_tanggal.TabIndex = 29;
             this.stok_tanggal.Text = "Stok Sesuai tanggal";
             this.stok_tanggal.Click += new System.EventHandler(this.stok_tanggal_Click);
+            // 
+            // expiredBtn
+            // 
+            this.expiredBtn.AccessibleName = "Button";
+            this.expiredBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.expiredBtn.Font = new System.Drawing.Font("Segoe UI Semibold", 9F);
+            this.expiredBtn.Location = new System.Drawing.Point(3, 329);
+            this.expiredBtn.Name = "expiredBtn";
+            this.expiredBtn.Size = new System.Drawing.Size(228, 28);
+            this.expiredBtn.TabIndex = 30;
+            this.expiredBtn.Text = "Expired 6 Bulan Lagi";
+            this.expiredBtn.Click += new System.EventHandler(this.expiredBtn_Click);
             // 
             // StokLebih0
             // 
