@@ -42,8 +42,11 @@ namespace SoftwareApotek.Tests
                 }
                 else if (f.Modal && dialog != null)
                 {
+                    // Run from the dialog's own message loop, not inside this tick, so that the
+                    // timer keeps answering message boxes that the dialog shows.
                     seen.Add(f);
-                    dialog(f);
+                    var d = dialog;
+                    f.BeginInvoke((Action)(() => d(f)));
                 }
             }
         }
