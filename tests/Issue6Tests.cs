@@ -278,10 +278,10 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void LabaRugiSumsSalesCostAndExpensesOfRange()
         {
-            var tgl = new DateTime(2001, 2, 3);
+            var tgl = new DateTime(2002, 3, 4);
             TestDb.Exec("delete from tb_jual_detail where no_nota like 'LR6-%'");
             TestDb.Exec("delete from tb_jual where no_nota like 'LR6-%'");
-            TestDb.Exec("delete from tb_jurnal where tanggal between '2001-02-02' and '2001-02-04'");
+            TestDb.Exec("delete from tb_jurnal where tanggal between '2002-03-03' and '2002-03-05'");
             foreach (var j in new[] { new { nota = "LR6-1", tgl = tgl.AddHours(20), total = 50000 }, new { nota = "LR6-2", tgl = tgl.AddDays(1), total = 90000 } })
             {
                 TestDb.Exec("insert into tb_jual set no_nota=@nota,tgl_nota=@tgl,grand_total=@total", j);

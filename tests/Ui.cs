@@ -16,6 +16,7 @@ namespace SoftwareApotek.Tests
         readonly Timer timer = new Timer { Interval = 30 };
         readonly HashSet<Form> seen = new HashSet<Form>();
         Func<Form, bool> dialog;
+        readonly System.Threading.SynchronizationContext konteksLama;
         public readonly List<string> Messages = new List<string>();
         public DialogResult Jawab = DialogResult.Yes;
 
@@ -23,8 +24,19 @@ namespace SoftwareApotek.Tests
         public Ui(Func<Form, bool> dialog = null)
         {
             this.dialog = dialog;
+            // As under Application.Run: awaited work in the forms continues on this thread when
+            // messages are pumped, not on a thread of the test runner.
+            konteksLama = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             timer.Tick += (s, e) => Answer();
             timer.Start();
+            Application.ThreadException += Galat;
+        }
+
+        /// <summary>An exception on the UI thread is kept as a message instead of a blocking dialog.</summary>
+        void Galat(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Messages.Add("Galat: " + e.Exception.Message);
         }
 
         void Answer()
@@ -40,18 +52,30 @@ namespace SoftwareApotek.Tests
                     f.DialogResult = f.AcceptButton != null && Jawab == DialogResult.OK ? DialogResult.OK : Jawab;
                     f.Close();
                 }
-                else if (f.Modal && dialog != null)
+                else if (f.Modal)
                 {
                     // Run from the dialog's own message loop, not inside this tick, so that the
-                    // timer keeps answering message boxes that the dialog shows.
+                    // timer keeps answering message boxes that the dialog shows. A dialog that no
+                    // driver takes is closed and kept as a message.
                     seen.Add(f);
                     var d = dialog;
-                    f.BeginInvoke((Action)(() => d(f)));
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        if (d != null && d(f)) return;
+                        Messages.Add("Tak terduga: " + f.GetType().Name);
+                        if (!f.IsDisposed) f.Close();
+                    }));
                 }
             }
         }
 
-        public void Dispose() { timer.Stop(); timer.Dispose(); }
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+            Application.ThreadException -= Galat;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(konteksLama);
+        }
 
         /// <summary>
         /// Runs click (a handler that shows a T modally), drives the T it opens with drive, then
