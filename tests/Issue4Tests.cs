@@ -45,7 +45,6 @@ namespace SoftwareApotek.Tests
 
         static int Row(DataGridView g, string kolom, string nilai) => Enumerable.Range(0, g.RowCount).First(i => g[kolom, i].Value.ToString() == nilai);
 
-        static double Stok(string kode) => TestDb.Scalar<double>("select stok from barang where kode_barang=@kode", new { kode });
 
         [Fact]
         public void PembelianSavesInvoiceLinesStockAndJournal()
@@ -73,7 +72,7 @@ namespace SoftwareApotek.Tests
             main.Dispose();
             Assert.Equal(105450m, TestDb.Scalar<decimal>("select jumlah_sisa from tb_beli where no_faktur=@no and kode_supplier='SUPT' and total_diskon=5000 and total_ppn=10450", new { no }));
             Assert.Equal(0.05, TestDb.Scalar<double>("select diskon_p from tb_beli_detail where no_faktur=@no and ppn_rp=10450 and subtotal=100000", new { no }));
-            Assert.Equal(10, Stok(kode));
+            Assert.Equal(10, TestDb.Stok(kode));
             Assert.Equal(10545m, TestDb.Scalar<decimal>("select harga_beli from tb_kartu_stok where no_nota=@no and lokasi='Toko'", new { no }));
             Assert.Equal("1.111:95000.00:0.00,1.114:10450.00:0.00,2-101:0.00:105450.00",
                 TestDb.Scalar<string>("select group_concat(concat(no_akun,':',debet,':',kredit) order by no_akun) from tb_jurnal where no_referensi=@no", new { no }));
@@ -102,8 +101,8 @@ namespace SoftwareApotek.Tests
                 Assert.Equal(new[] { "Data Tersimpan" }, ui.Messages);
             }
             main.Dispose();
-            Assert.Equal(10, Stok(kode));
-            Assert.Equal(2, Stok(kode2));
+            Assert.Equal(10, TestDb.Stok(kode));
+            Assert.Equal(2, TestDb.Stok(kode2));
             Assert.Equal(2, TestDb.Scalar<int>("select count(*) from tb_beli_detail where no_faktur=@no", new { no }));
             Assert.Equal(102000m, TestDb.Scalar<decimal>("select grand_total from tb_beli where no_faktur=@no", new { no }));
             Assert.Equal(3, TestDb.Scalar<int>("select count(*) from tb_jurnal where no_referensi=@no", new { no }));
@@ -136,7 +135,7 @@ namespace SoftwareApotek.Tests
             }
             main.Dispose();
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_beli where no_faktur=@no", new { no }));
-            Assert.Equal(0, Stok(kode));
+            Assert.Equal(0, TestDb.Stok(kode));
         }
 
         [Fact]
@@ -217,7 +216,7 @@ namespace SoftwareApotek.Tests
             main.Dispose();
             Assert.Equal(6000m, TestDb.Scalar<decimal>("select grand_total from tb_retur_beli where no_nota=@nota and kode_supp='SUPT'", new { nota }));
             Assert.Equal(3, TestDb.Scalar<double>("select jumlah from tb_retur_beli_detail where no_nota=@nota and kode_barang=@kode and harga=2000", new { nota, kode }));
-            Assert.Equal(7, Stok(kode));
+            Assert.Equal(7, TestDb.Stok(kode));
         }
 
         [Fact]
@@ -300,7 +299,7 @@ namespace SoftwareApotek.Tests
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_beli_angsuran where no_faktur=@no", new { no }));
             Assert.Equal(0m, TestDb.Scalar<decimal>("select jumlah_dibayar from tb_beli where no_faktur=@no", new { no }));
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_retur_beli where no_nota=@nota", new { nota }));
-            Assert.Equal(14, Stok(kode));
+            Assert.Equal(14, TestDb.Stok(kode));
         }
     }
 }

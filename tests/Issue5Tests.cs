@@ -16,11 +16,6 @@ namespace SoftwareApotek.Tests
     {
         static readonly DateTime Tgl = new DateTime(2001, 2, 3);
 
-        static double Stok(string kode, string kolom = "stok")
-        {
-            return TestDb.Scalar<double>("select " + kolom + " from barang where kode_barang=@kode", new { kode });
-        }
-
         /// <summary>Enters an item by code (Enter) and adds it with the quantity.</summary>
         static void Tambah(Form f, string kode, double jumlah)
         {
@@ -119,8 +114,8 @@ namespace SoftwareApotek.Tests
                 "select concat_ws(',',kode_konsumen,total_subtotal,total_diskon,grand_total,bayar) from tb_jual where no_nota=@nota", new { nota }));
             Assert.Equal(a + ":2:1200.00," + b + ":1:800.00,-:1:0.00/" + resep, TestDb.Scalar<string>(
                 "select concat(group_concat(concat_ws(':',ifnull(kode_barang,'-'),jumlah,harga_pokok) order by id),'/',max(no_resep)) from tb_jual_detail where no_nota=@nota", new { nota }));
-            Assert.Equal(8, Stok(a));
-            Assert.Equal(4, Stok(b));
+            Assert.Equal(8, TestDb.Stok(a));
+            Assert.Equal(4, TestDb.Stok(b));
             string struk = File.ReadAllText(TestDb.Printer);
             Assert.Contains("No Nota   :" + nota, struk);
             Assert.Contains("RESEP", struk.Substring(struk.LastIndexOf(nota)));
@@ -146,7 +141,7 @@ namespace SoftwareApotek.Tests
             }
             main.Dispose();
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_jual where no_nota=@nota", new { nota }));
-            Assert.Equal(10, Stok(a));
+            Assert.Equal(10, TestDb.Stok(a));
         }
 
         [Fact]
@@ -211,7 +206,7 @@ namespace SoftwareApotek.Tests
             main.Dispose();
             Assert.Equal("999,4500.00", TestDb.Scalar<string>("select concat_ws(',',kode_konsumen,grand_total) from tb_pakai where no_nota=@nota", new { nota }));
             Assert.Equal(3, TestDb.Scalar<double>("select jumlah from tb_pakai_detail where no_nota=@nota and kode_barang=@a", new { nota, a }));
-            Assert.Equal(7, Stok(a));
+            Assert.Equal(7, TestDb.Stok(a));
         }
 
         [Fact]
@@ -261,7 +256,7 @@ namespace SoftwareApotek.Tests
                     Ui.Get<Syncfusion.Windows.Forms.Tools.DoubleTextBox>(f, "jumlhDbl").DoubleValue = 3;
                     Ui.Click(f, "addBtn_Click");
                     Ui.Click(f, "simpanBtn_Click");
-                    Assert.Equal(3, Stok(a, "stok_proses"));
+                    Assert.Equal(3, TestDb.Stok(a, "stok_proses"));
 
                     PilihResep(ui, () => Ui.Click(f, "historyBtn_Click"), no);
                     Assert.Equal(no, Ui.Get<Control>(f, "noResep").Text);
@@ -273,7 +268,7 @@ namespace SoftwareApotek.Tests
                 Assert.Equal(new[] { "Apakah Resep Sudah Benar?", "Resep Telah Tersimpan", "Apakah Resep Sudah Benar?", "Resep Telah Di Update" }, ui.Messages);
             }
             main.Dispose();
-            Assert.Equal(5, Stok(a, "stok_proses"));
+            Assert.Equal(5, TestDb.Stok(a, "stok_proses"));
             Assert.Equal("5", TestDb.Scalar<string>("select group_concat(jumlah) from tb_resep_detail where no_resep=@no", new { no }));
             Assert.Equal("Pasien " + no, TestDb.Scalar<string>("select nama_konsumen from tb_resep where no_resep=@no", new { no }));
         }
@@ -292,7 +287,7 @@ namespace SoftwareApotek.Tests
             });
             Assert.False(rc.Saved);
             Assert.Contains("Duplicate", rc.Pesan);
-            Assert.Equal(2, Stok(a, "stok_proses"));
+            Assert.Equal(2, TestDb.Stok(a, "stok_proses"));
             Assert.Equal(1, TestDb.Scalar<int>("select count(*) from tb_resep_detail where no_resep=@no", new { no }));
         }
 

@@ -16,11 +16,6 @@ namespace SoftwareApotek.Tests
 {
     public class Issue6Tests
     {
-        static double Stok(string kode, string kolom = "stok")
-        {
-            return TestDb.Scalar<double>("select " + kolom + " from barang where kode_barang=@kode", new { kode });
-        }
-
         static string Kartu(string kode)
         {
             return TestDb.Scalar<string>("select group_concat(concat(lokasi,':',transaksi,':',masuk,'-',keluar) order by id) from tb_kartu_stok where kode_barang=@kode", new { kode });
@@ -153,8 +148,8 @@ namespace SoftwareApotek.Tests
                     sesuai("Cstok_gudang", 4, 9, "simpanBtn_Click", 9);
                     sesuai("c_stok", 7, 1, "tutupBtn_Click", 7);
                 });
-                Assert.Equal(7, Stok(kode));
-                Assert.Equal(9, Stok(kode, "stok_gudang"));
+                Assert.Equal(7, TestDb.Stok(kode));
+                Assert.Equal(9, TestDb.Stok(kode, "stok_gudang"));
                 Assert.Equal("Toko:Penyesuaian:0-3,gd:Penyesuaian:5-0", Kartu(kode));
                 Assert.Equal(new[] { "Data Tersimpan", "Data Tersimpan" }, ui.Messages.ToArray());
             }
@@ -227,8 +222,8 @@ namespace SoftwareApotek.Tests
                     Ui.Click(m, "simpanBtn_Click");
                 });
                 main.Dispose();
-                Assert.Equal(6, Stok(kode));
-                Assert.Equal(6, Stok(kode, "stok_gudang"));
+                Assert.Equal(6, TestDb.Stok(kode));
+                Assert.Equal(6, TestDb.Stok(kode, "stok_gudang"));
                 Assert.Equal("gd:Mutasi:0-4,Toko:Mutasi:4-0", Kartu(kode));
                 Assert.Equal(new[] { "Data Tersimpan" }, ui.Messages.ToArray());
             }
@@ -334,8 +329,8 @@ namespace SoftwareApotek.Tests
                 main.Dispose();
                 Assert.Equal(new[] { "Pilih Barang", "Jumlah Mutasi Harus Diisi", "Pilih Barang", "Jumlah Biaya Harus Diisi" }, ui.Messages.ToArray());
             }
-            Assert.Equal(2, Stok(kode));
-            Assert.Equal(10, Stok(kode, "stok_gudang"));
+            Assert.Equal(2, TestDb.Stok(kode));
+            Assert.Equal(10, TestDb.Stok(kode, "stok_gudang"));
             Assert.Null(Kartu(kode));
             Assert.Equal(cetak, new FileInfo(TestDb.Printer).Exists ? new FileInfo(TestDb.Printer).Length : 0);
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_jurnal where keterangan=@ket", new { ket }));

@@ -46,6 +46,12 @@ namespace SoftwareApotek.Tests
             using (var con = new MySqlConnection(VarGlobal.Constring)) return con.ExecuteScalar<T>(sql, prm);
         }
 
+        /// <summary>The item's stock in kolom: stok, stok_gudang or stok_proses.</summary>
+        public static double Stok(string kode, string kolom = "stok")
+        {
+            return Scalar<double>("select " + kolom + " from barang where kode_barang=@kode", new { kode });
+        }
+
         /// <summary>An active item with a supplier, so that every item query finds it.</summary>
         public static string Barang(double stok = 0, decimal hargaBeli = 1000, decimal harga1 = 1500, double stokGudang = 0)
         {

@@ -15,15 +15,14 @@ namespace SoftwareApotek.Tests
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         readonly Timer timer = new Timer { Interval = 30 };
         readonly HashSet<Form> seen = new HashSet<Form>();
+        /// <summary>The driver of Open: it gets each other modal form once and returns true when it took it.</summary>
         Func<Form, bool> dialog;
         readonly System.Threading.SynchronizationContext konteksLama;
         public readonly List<string> Messages = new List<string>();
         public DialogResult Jawab = DialogResult.Yes;
 
-        /// <summary>dialog gets each other modal form once; it returns true when it has handled it.</summary>
-        public Ui(Func<Form, bool> dialog = null)
+        public Ui()
         {
-            this.dialog = dialog;
             // As under Application.Run: awaited work in the forms continues on this thread when
             // messages are pumped, not on a thread of the test runner.
             konteksLama = System.Threading.SynchronizationContext.Current;
@@ -49,7 +48,7 @@ namespace SoftwareApotek.Tests
                     seen.Add(f);
                     Messages.Add(f.GetType().GetFields(All).Where(x => x.FieldType == typeof(string))
                         .Select(x => (string)x.GetValue(f)).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text) ?? f.Text);
-                    f.DialogResult = f.AcceptButton != null && Jawab == DialogResult.OK ? DialogResult.OK : Jawab;
+                    f.DialogResult = Jawab;
                     f.Close();
                 }
                 else if (f.Modal)
