@@ -9,9 +9,9 @@ using System.Windows.Forms;
 
 namespace Microsoft.Reporting.WinForms
 {
-    public enum ProcessingMode { Local, Remote }
-    public enum DisplayMode { Normal, PrintLayout }
-    public enum ZoomMode { FullPage, PageWidth, Percent }
+    public enum ProcessingMode { Local }
+    public enum DisplayMode { PrintLayout }
+    public enum ZoomMode { Percent }
 
     public class ReportDataSource
     {
@@ -33,7 +33,6 @@ namespace Microsoft.Reporting.WinForms
         public Collection<ReportDataSource> DataSources { get; } = new Collection<ReportDataSource>();
         public Dictionary<string, string> Parameters { get; } = new Dictionary<string, string>();
         public void SetParameters(ReportParameter parameter) { Parameters[parameter.Name] = parameter.Values.FirstOrDefault(); }
-        public void SetParameters(IEnumerable<ReportParameter> parameters) { foreach (var p in parameters) SetParameters(p); }
     }
 
     public class ServerReport

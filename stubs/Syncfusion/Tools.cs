@@ -10,9 +10,9 @@ using System.Windows.Forms;
 
 namespace Syncfusion.Windows.Forms.Tools
 {
-    public enum AutoLabelPosition { Left, Top, Bottom, Right }
-    public enum CheckBoxAdvStyle { Default, Metro, Office2016Colorful }
-    public enum SpecialCultureValues { None, CurrentCulture, InstalledCulture, InvariantCulture }
+    public enum AutoLabelPosition { Left, Bottom }
+    public enum CheckBoxAdvStyle { Default, Metro }
+    public enum SpecialCultureValues { None }
 
     public class AutoLabel : Label
     {

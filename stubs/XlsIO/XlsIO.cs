@@ -5,7 +5,7 @@ using ClosedXML.Excel;
 
 namespace Syncfusion.XlsIO
 {
-    public enum ExcelVersion { Excel97to2003, Excel2007, Excel2010, Excel2013, Excel2016 }
+    public enum ExcelVersion { Excel2016 }
     public enum ExcelOpenType { Automatic }
 
     public class ExcelEngine : IDisposable
