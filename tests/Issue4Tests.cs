@@ -15,15 +15,15 @@ namespace SoftwareApotek.Tests
 {
     public class Issue4Tests
     {
-        /// <summary>A saved purchase of 10 × harga of kode into the shop, without discount or PPN.</summary>
-        static string Beli(string kode, string supp = "SUPT", decimal harga = 10000)
+        /// <summary>A saved purchase of 10 × harga of kode into lokasi, without discount or PPN.</summary>
+        static string Beli(string kode, string supp = "SUPT", decimal harga = 10000, string lokasi = "Toko")
         {
             string no = TestDb.Kode("F");
             var beli = new tb_beli
             {
                 no_faktur = no, kode_supplier = supp, tgl_faktur = DateTime.Today, jatuh_tempo = DateTime.Today, kode_operator = "1",
                 total_subtotal = harga * 10, grand_total = harga * 10,
-                details = new List<tb_beli_detail> { new tb_beli_detail { no_faktur = no, kode_barang = kode, jumlah = 10, harga = harga, subtotal = harga * 10, expired = DateTime.Today.AddYears(1), lokasi = "Toko" } }
+                details = new List<tb_beli_detail> { new tb_beli_detail { no_faktur = no, kode_barang = kode, jumlah = 10, harga = harga, subtotal = harga * 10, expired = DateTime.Today.AddYears(1), lokasi = lokasi } }
             };
             using (var con = new MySqlConnection(VarGlobal.Constring)) new PembelianClass().Insert(beli, con);
             return no;
@@ -81,8 +81,9 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void TypingSavedInvoiceLoadsItAndSavingAgainReplacesIt()
         {
-            string kode = TestDb.Barang(), kode2 = TestDb.Barang();
-            string no = Beli(kode);
+            string kode = TestDb.Barang(stok: 4), kode2 = TestDb.Barang();
+            string no = Beli(kode, lokasi: "Gudang");
+            TestDb.Exec("INSERT INTO tb_beli_angsuran SET no_faktur=@no, jumlah_bayar=40000", new { no });
             var main = new MainForm3();
             using (var ui = new Ui())
             {
@@ -93,6 +94,7 @@ namespace SoftwareApotek.Tests
                     var g = C<DataGridView>(f, "dgBeli");
                     Assert.True(Ui.Until(() => g.RowCount == 1));
                     Assert.Equal("SUPT", C<Control>(f, "kodeSupplierTxt").Text);
+                    Assert.Equal("Gudang", g["c_lokasi", 0].Value);
                     Barang(f, kode2, 2);
                     Ui.Click(f, "addBtn_Click");
                     Ui.Click(f, "simpanBtn_Click");
@@ -101,18 +103,19 @@ namespace SoftwareApotek.Tests
                 Assert.Equal(new[] { "Data Tersimpan" }, ui.Messages);
             }
             main.Dispose();
-            Assert.Equal(10, TestDb.Stok(kode));
+            Assert.Equal(4, TestDb.Stok(kode));
+            Assert.Equal(10, TestDb.Stok(kode, "stok_gudang"));
             Assert.Equal(2, TestDb.Stok(kode2));
-            Assert.Equal(2, TestDb.Scalar<int>("select count(*) from tb_beli_detail where no_faktur=@no", new { no }));
-            Assert.Equal(102000m, TestDb.Scalar<decimal>("select grand_total from tb_beli where no_faktur=@no", new { no }));
+            Assert.Equal("Gudang,Toko", TestDb.Scalar<string>("select group_concat(lokasi order by lokasi) from tb_beli_detail where no_faktur=@no", new { no }));
+            Assert.Equal("102000.00:40000.00:62000.00:N", TestDb.Scalar<string>("select concat_ws(':',grand_total,jumlah_dibayar,jumlah_sisa,status_lunas) from tb_beli where no_faktur=@no", new { no }));
             Assert.Equal(3, TestDb.Scalar<int>("select count(*) from tb_jurnal where no_referensi=@no", new { no }));
         }
 
         [Fact]
         public void HistoryPembelianShowsLinesAndDeletes()
         {
-            string kode = TestDb.Barang();
-            string no = Beli(kode);
+            string kode = TestDb.Barang(stok: 4);
+            string no = Beli(kode, lokasi: "Gudang");
             var main = new MainForm3();
             using (var ui = new Ui())
             {
@@ -135,7 +138,8 @@ namespace SoftwareApotek.Tests
             }
             main.Dispose();
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_beli where no_faktur=@no", new { no }));
-            Assert.Equal(0, TestDb.Stok(kode));
+            Assert.Equal(4, TestDb.Stok(kode));
+            Assert.Equal(0, TestDb.Stok(kode, "stok_gudang"));
         }
 
         [Fact]

@@ -72,7 +72,8 @@ namespace SoftwareApotek.Class
                 no_faktur=no_faktur
             }).ToList();
 
-            string sql_ubahBarang = "UPDATE barang SET stok=stok-@masuk, harga_pokok_rata2=@harga_pokok where kode_barang=@kode_barang";
+            // Each line leaves the stock that Insert put it in: "Toko" the shop, any other the warehouse.
+            string sql_ubahBarang = "UPDATE barang SET stok=stok-IF(@lokasi='Toko',@masuk,0), stok_gudang=stok_gudang-IF(@lokasi='Toko',0,@masuk), harga_pokok_rata2=@harga_pokok where kode_barang=@kode_barang";
             foreach (var dr in dtHp)
             {
                 //dapatin hp terakhir per brg sblm di update:
@@ -81,6 +82,7 @@ namespace SoftwareApotek.Class
                 {
                     kode_barang = dr.kode_barang,
                     masuk = dr.jumlah,
+                    lokasi = dr.lokasi,
                     harga_pokok = hp==0? dr.harga:hp //harga pokok kalo gk ada hp terakhir,pake harga beli
                 });
             }
@@ -120,7 +122,7 @@ namespace SoftwareApotek.Class
             // entries.
             if (tb_Beli.details != null)
             {
-                string sql_detail = "INSERT INTO tb_beli_detail SET no_faktur=@no_faktur,kode_barang=@kode_barang,jumlah=@jumlah,harga=@harga,satuan=@satuan,subtotal=@subtotal,diskon_rp=@diskon_rp,ppn_rp=@ppn_rp,diskon_p=@diskon_p,expired=@expired";
+                string sql_detail = "INSERT INTO tb_beli_detail SET no_faktur=@no_faktur,kode_barang=@kode_barang,jumlah=@jumlah,harga=@harga,satuan=@satuan,subtotal=@subtotal,diskon_rp=@diskon_rp,ppn_rp=@ppn_rp,diskon_p=@diskon_p,expired=@expired,lokasi=@lokasi";
 
                 // Dapper runs this statement once per element of the list. Each detail has to
                 // carry its own no_faktur, because the master's value is not copied into it.
@@ -241,7 +243,7 @@ namespace SoftwareApotek.Class
                 // diskon_p is multiplied by 100 here, so this result shows it as a percentage, not
                 // as the stored fraction.
                 string sql = " SELECT tb_beli_detail.kode_barang,barang.nama_barang,tb_beli_detail.jumlah,tb_beli_detail.harga,"
-                     + "tb_beli_detail.satuan,tb_beli_detail.subtotal,tb_beli_detail.diskon_p*100 diskon_p,tb_beli_detail.diskon_rp,tb_beli_detail.ppn_rp,tb_beli_detail.expired "
+                     + "tb_beli_detail.satuan,tb_beli_detail.subtotal,tb_beli_detail.diskon_p*100 diskon_p,tb_beli_detail.diskon_rp,tb_beli_detail.ppn_rp,tb_beli_detail.expired,tb_beli_detail.lokasi "
                      + "FROM tb_beli_detail INNER JOIN barang ON tb_beli_detail.kode_barang = barang.kode_barang "
                      + "WHERE no_faktur=@no_faktur";
                 MySqlCommand sqlCommand = new MySqlCommand(sql)
@@ -296,7 +298,8 @@ namespace SoftwareApotek.Class
                         harga = Convert.ToDecimal(row["harga"]),
                         subtotal = Convert.ToDecimal(row["subtotal"]),
                         ppn_rp = Convert.ToDecimal(row["ppn_rp"]),
-                        expired = Convert.ToDateTime(row["expired"])
+                        expired = Convert.ToDateTime(row["expired"]),
+                        lokasi = row["lokasi"].ToString()
                     });
                 }
                 tb_Beli.details = details;

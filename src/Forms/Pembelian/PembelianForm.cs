@@ -1,3 +1,4 @@
+using Dapper;
 using MySqlConnector;
 using SoftwareApotek.Class;
 using Syncfusion.WinForms.Controls;
@@ -126,8 +127,7 @@ namespace SoftwareApotek.Forms.Pembelian
         }
 
         /// <summary>
-        /// Enter on the number of a saved invoice loads its header and lines. The location is not
-        /// stored with the lines, so loaded lines show Toko.
+        /// Enter on the number of a saved invoice loads its header and lines, each with its location.
         /// </summary>
         private async void noFakturTxt_KeyDown(object sender, KeyEventArgs e)
         {
@@ -142,7 +142,7 @@ namespace SoftwareApotek.Forms.Pembelian
             dgBeli.Rows.Clear();
             // GetPembelianHis gives diskon_p already multiplied by 100, as the grid shows it.
             foreach (var d in beli.details)
-                dgBeli.Rows.Add(d.kode_barang, d.nama_barang, d.satuan, d.jumlah, d.harga, d.diskon_p, d.diskon_rp, d.ppn_rp, d.expired, "Toko", d.subtotal);
+                dgBeli.Rows.Add(d.kode_barang, d.nama_barang, d.satuan, d.jumlah, d.harga, d.diskon_p, d.diskon_rp, d.ppn_rp, d.expired, d.lokasi, d.subtotal);
             HitungTotal();
         }
 
@@ -213,7 +213,8 @@ namespace SoftwareApotek.Forms.Pembelian
 
         /// <summary>
         /// The stored invoice is read before the transaction (on its own connection); inside one
-        /// TransactionScope it is reversed when it exists, then the invoice is written anew.
+        /// TransactionScope it is reversed when it exists, then the invoice is written anew and its
+        /// paid, remaining and lunas figures are set from the installments it already has.
         /// </summary>
         private async void simpanBtn_Click(object sender, EventArgs e)
         {
@@ -274,6 +275,7 @@ namespace SoftwareApotek.Forms.Pembelian
                 {
                     if (lama != null) pembelianClass.Update(beli.no_faktur, con);
                     pembelianClass.Insert(beli, con);
+                    con.Execute("UPDATE tb_beli SET jumlah_dibayar=(SELECT IFNULL(SUM(jumlah_bayar),0) FROM tb_beli_angsuran WHERE no_faktur=@no_faktur), jumlah_sisa=grand_total-jumlah_dibayar, status_lunas=IF(jumlah_sisa<=0,'Y','N') WHERE no_faktur=@no_faktur", new { beli.no_faktur });
                     ts.Complete();
                 }
             }
