@@ -66,16 +66,19 @@ namespace SoftwareApotek.Tests
         {
             string kode = TestDb.Barang(stok: 0, hargaBeli: 9876543);
             string exp = TestDb.Barang(stok: 5);
-            TestDb.Exec("update barang set tgl_expired=@tgl where kode_barang=@exp", new { exp, tgl = DateTime.Today.AddMonths(2) });
+            TestDb.Exec("update barang set tgl_expired=@tgl, kategori='B' where kode_barang=@exp", new { exp, tgl = DateTime.Today.AddMonths(2) });
+            TestDb.Exec("update barang set kategori='K' where kode_barang=@kode", new { kode });
             using (var ui = new Ui())
             {
                 Analisa(ui, "analisaStokToolStripMenuItem1_Click", null, a =>
                 {
+                    Ui.Get<ComboBox>(a, "kategoriCombo").SelectedItem = "K";
+                    Assert.True(Ui.Until(() => Kodes(a).Contains(kode) && !Kodes(a).Contains(exp)));
                     Ui.Get<CurrencyTextBox>(a, "hargaBeliDec").DecimalValue = 9876000;
                     Assert.True(Ui.Until(() => Kodes(a).Contains(kode) && Tabel(a, "dgBarang").Rows.Cast<DataRow>().All(r => (decimal)r["harga_beli"] >= 9876000)));
                     Ui.Get<TextBoxExt>(a, "cariBrgTxt").Text = kode;
                     Assert.True(Ui.Until(() => Kodes(a).SequenceEqual(new[] { kode })));
-                    foreach (var p in new[] { "cetakBtn_Click:Harga Bebas", "BeliTerakhir_Click:Harga Beli", "sfButton3_Click:Daftar Barang", "cetakStokBtn_Click:ReOrder Barang", "ReOrderStokBtn_Click:ReOrder" })
+                    foreach (var p in new[] { "cetakBtn_Click:Harga Bebas", "BeliTerakhir_Click:Harga Beli", "sfButton3_Click:Daftar Barang", "cetakStokBtn_Click:Stok Barang", "ReOrderStokBtn_Click:ReOrder" })
                     {
                         var r = Cetak(ui, a, p.Split(':')[0]);
                         Assert.Equal(p.Split(':')[1], r.Item1);
@@ -101,12 +104,16 @@ namespace SoftwareApotek.Tests
         {
             string k1 = TestDb.Barang(), k2 = TestDb.Barang();
             string hapus = string.CompareOrdinal(k1, k2) < 0 ? k1 : k2, ubah = hapus == k1 ? k2 : k1;
+            // Both under one name, so that the grid lists these two alone (a long list can set
+            // Mono's DataGridView painting its scroll bars in a loop).
+            TestDb.Exec("update barang set nama_barang=@nama where kode_barang in (@k1,@k2)", new { nama = "Ubah " + k1, k1, k2 });
             using (var ui = new Ui())
             {
                 Analisa(ui, "mnAnalisaStok_Click", null, a =>
                 {
                     var dg = Ui.Get<DataGridView>(a, "dgBarang");
-                    Assert.True(Ui.Until(() => Kodes(a).Contains(ubah)));
+                    Ui.Get<TextBoxExt>(a, "cariBrgTxt").Text = "Ubah " + k1;
+                    Assert.True(Ui.Until(() => Kodes(a).Length == 2));
                     Ui.Get<CheckBox>(a, "chkRubahHarga").Checked = true;
                     int ch1 = Ui.Get<DataGridViewColumn>(a, "ch1").Index, row = Array.IndexOf(Kodes(a), ubah);
                     dg.CurrentCell = dg[ch1, row];
@@ -280,7 +287,7 @@ namespace SoftwareApotek.Tests
             foreach (var j in new[] { new { nota = "LR6-1", tgl = tgl.AddHours(20), total = 50000 }, new { nota = "LR6-2", tgl = tgl.AddDays(1), total = 90000 } })
             {
                 TestDb.Exec("insert into tb_jual set no_nota=@nota,tgl_nota=@tgl,grand_total=@total", j);
-                TestDb.Exec("insert into tb_jual_detail set no_nota=@nota,subtotal=@total,subtotal_pokok=@total*0.6,laba=@total*0.4", j);
+                TestDb.Exec("insert into tb_jual_detail set no_nota=@nota,subtotal=@total,subtotal_pokok=@total*0.6,laba=@total*0.4+1000", j);
             }
             string jurnal = "insert into tb_jurnal set tanggal=@tgl,no_akun=@akun,debet=@debet,kredit=@kredit,transaksi=@transaksi";
             TestDb.Exec(jurnal, new { tgl, akun = "5.101", debet = 5000, kredit = 0, transaksi = "biaya" });

@@ -379,13 +379,14 @@ namespace SoftwareApotek.Class
                     {
                         where = " WHERE is_aktif='Y' ";
                     }
-                    
+                    if (!string.IsNullOrEmpty(kategori)) where += " and kategori=@kategori";
                 }
                 string sql = " SELECT   barang.kode_barang,barang.nama_barang,barang.kd_supplier,barang.satuan, barang.lokasi, barang.stok, barang.stok_gudang, barang.min_stok re_order, barang.harga_beli_terakhir harga_beli,  barang.harga_1,harga_2,harga_3,harga_4,barang.min_stok FROM barang " + where + " ORDER BY kode_barang";
                 await con.OpenAsync();
                 var cmd = new MySqlCommand(sql) {Connection=con };
                 cmd.Parameters.AddWithValue("nama", "%" + nama + "%");
                 cmd.Parameters.AddWithValue("kode", nama);
+                cmd.Parameters.AddWithValue("kategori", kategori);
                 var adp = new MySqlDataAdapter(cmd);
                 var dt = new DataTable();
                 adp.Fill(dt);

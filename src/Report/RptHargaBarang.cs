@@ -292,7 +292,7 @@ namespace SoftwareApotek.Report
             reportViewer1.LocalReport.DataSources.Add(reportDataSource);
 
             Microsoft.Reporting.WinForms.ReportParameter param = new Microsoft.Reporting.WinForms.ReportParameter
-           ("judul", "ReOrder Barang");
+           ("judul", "Stok Barang");
             reportViewer1.LocalReport.SetParameters(param);
             reportViewer1.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
             reportViewer1.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.Percent;

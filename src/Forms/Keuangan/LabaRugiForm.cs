@@ -10,9 +10,9 @@ using System.Windows.Forms;
 namespace SoftwareApotek.Forms
 {
     /// <summary>
-    /// Profit and loss of a date range: sales (tb_jual.grand_total), cost of goods and gross profit
-    /// (tb_jual_detail.subtotal_pokok and laba), expenses (the 'biaya' journal debits) and net
-    /// profit.
+    /// Profit and loss of a date range: sales (tb_jual.grand_total), cost of goods
+    /// (tb_jual_detail.subtotal_pokok), gross profit (sales less cost), expenses (the 'biaya'
+    /// journal debits) and net profit (gross profit less expenses).
     /// </summary>
     public class LabaRugiForm : SfForm
     {
@@ -20,7 +20,6 @@ namespace SoftwareApotek.Forms
         {
             public decimal penjualan { get; set; }
             public decimal hpp { get; set; }
-            public decimal laba { get; set; }
             public decimal biaya { get; set; }
         }
 
@@ -66,16 +65,15 @@ namespace SoftwareApotek.Forms
             string sql = @"SELECT
                 (SELECT COALESCE(SUM(grand_total),0) FROM tb_jual WHERE tgl_nota>=@dari AND tgl_nota<@sampai) penjualan,
                 (SELECT COALESCE(SUM(d.subtotal_pokok),0) FROM tb_jual_detail d INNER JOIN tb_jual j ON j.no_nota=d.no_nota WHERE j.tgl_nota>=@dari AND j.tgl_nota<@sampai) hpp,
-                (SELECT COALESCE(SUM(d.laba),0) FROM tb_jual_detail d INNER JOIN tb_jual j ON j.no_nota=d.no_nota WHERE j.tgl_nota>=@dari AND j.tgl_nota<@sampai) laba,
                 (SELECT COALESCE(SUM(debet),0) FROM tb_jurnal WHERE transaksi='biaya' AND tanggal>=@dari AND tanggal<@sampai) biaya";
             using (var con = new MySqlConnection(VarGlobal.Constring))
             {
                 var h = con.QueryFirst<LabaRugi>(sql, new { dari = dariDtp.Value.Date, sampai = sampaiDtp.Value.Date.AddDays(1) });
                 penjualanDec.DecimalValue = h.penjualan;
                 hppDec.DecimalValue = h.hpp;
-                labaKotorDec.DecimalValue = h.laba;
+                labaKotorDec.DecimalValue = h.penjualan - h.hpp;
                 biayaDec.DecimalValue = h.biaya;
-                labaBersihDec.DecimalValue = h.laba - h.biaya;
+                labaBersihDec.DecimalValue = labaKotorDec.DecimalValue - h.biaya;
             }
         }
 
