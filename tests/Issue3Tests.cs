@@ -53,13 +53,19 @@ namespace SoftwareApotek.Tests
                     Pilih(f, "dgOperator", "dgOperator_CellClick", 0, no);
                     Assert.Equal(no, Ui.Get<Control>(f, "noKaryawanTxt").Text);
                     Assert.Equal("KASIR", Ui.Get<ComboBox>(f, "divisiCombo").Text);
+                    // The password is not loaded: saving without typing it again is refused.
+                    Set(f, "namaTxt", "Baru");
+                    Ui.Click(f, "simpanBtn_Click");
+                    Assert.Equal(nama, Operator(no, "nama"));
+                    Assert.NotNull(new OperatorClass().login(no, "rahasia"));
 
                     Ui.Click(f, "resetBtn_Click");
                     Assert.NotNull(new OperatorClass().login(no, "12345"));
                     Ui.Click(f, "hapusBtn_Click");
                     Assert.Equal("Y", Operator(no, "hapus"));
+                    Assert.Null(new OperatorClass().login(no, "12345"));
                 });
-                Assert.Equal(new[] { "Data Operator Sudah Tersimpan ", "Password Di Reset Menjadi 12345", "Hapus Data Karyawan", "Data Karyawan Berhasil Di Hapus" }, ui.Messages);
+                Assert.Equal(new[] { "Data Operator Sudah Tersimpan ", "Password harus diisi", "Password Di Reset Menjadi 12345", "Hapus Data Karyawan", "Data Karyawan Berhasil Di Hapus" }, ui.Messages);
             }
             main.Dispose();
         }
@@ -164,6 +170,7 @@ namespace SoftwareApotek.Tests
         public void SettingBarangSavesLoadsPicksSupplierLooksUpAndDeactivates()
         {
             string ada = TestDb.Barang();
+            TestDb.Exec("update barang set tgl_expired='2027-03-31' where kode_barang=@ada", new { ada });
             string nama = "Qbarang " + TestDb.Kode();
             var main = new MainForm3();
             using (var ui = new Ui())
@@ -192,7 +199,8 @@ namespace SoftwareApotek.Tests
                     Assert.Equal(kode, kodeTxt.Text);
                     Assert.Equal(nama, Ui.Get<Control>(f, "namaBarangText").Text);
 
-                    // F7 opens the lookup; a double-clicked row loads that item.
+                    // F7 opens the lookup; a double-clicked row loads that item, with its barcode and expiry.
+                    Set(f, "barcodeText", "8993003");
                     ui.Open<tampilbarang>(() => Ui.Call(f, "inputBarangForm_KeyDown", f, new KeyEventArgs(Keys.F7)), t =>
                     {
                         var g = Ui.Get<DataGridView>(t, "dgBarang");
@@ -204,6 +212,8 @@ namespace SoftwareApotek.Tests
                     });
                     Assert.Equal(ada, kodeTxt.Text);
                     Assert.Equal("Barang " + ada, Ui.Get<Control>(f, "namaBarangText").Text);
+                    Assert.Equal(ada, Ui.Get<Control>(f, "barcodeText").Text);
+                    Assert.Equal(new DateTime(2027, 3, 31), Ui.Get<DateTimePicker>(f, "dateTimePicker1").Value.Date);
 
                     // Hapus deactivates the item on screen.
                     Ui.Click(f, "HapusBtn_Click");
@@ -230,7 +240,7 @@ namespace SoftwareApotek.Tests
                         ws.Cell(r + 3, c + 1).Value = rows[r][c];
                 wb.SaveAs(file);
             }
-            string Hasil(string kode) => TestDb.Scalar<string>(@"select concat(b.nama_barang,'|',b.satuan,'|',b.stok,'|',b.stok_awal,'|',b.harga_beli_terakhir,'|',b.harga_1,'|',k.masuk,'|',f.qty_masuk)
+            string Hasil(string kode) => TestDb.Scalar<string>(@"select concat(b.nama_barang,'|',b.satuan,'|',b.stok,'|',b.stok_awal,'|',b.harga_beli_terakhir,'|',b.harga_1,'|',b.mark_up_1,'|',k.masuk,'|',f.qty_masuk)
                 from barang b join tb_kartu_stok k on k.kode_barang=b.kode_barang and k.transaksi='Awal' join barang_fifo f on f.kode_barang=b.kode_barang and f.noref='Awal' where b.kode_barang=@kode", new { kode });
             var main = new MainForm3();
             using (var ui = new Ui())
@@ -242,6 +252,7 @@ namespace SoftwareApotek.Tests
                     Ui.Call(f, "LoadXls", file);
                     var g = Ui.Get<DataGridView>(f, "dgExcel");
                     Assert.Equal(k2, (string)g[0, 1].Value);
+                    Assert.Empty(Ui.Get<ListBox>(f, "listBox1").Items);
                     Ui.Click(f, "sfButton2_Click");
                     // The import shows its message from a worker thread once it has committed;
                     // the form stays open until that message is answered.
@@ -249,8 +260,8 @@ namespace SoftwareApotek.Tests
                 });
                 Assert.Equal(new[] { "Impor data ke database", "Data Telah Berhasil Di Impor" }, ui.Messages);
             }
-            Assert.Equal("Impor Satu|PCS|5|5|1000.00|1500.00|5|5", Hasil(k1));
-            Assert.Equal("Impor Dua|BOX|7|7|2000.00|2600.00|7|7", Hasil(k2));
+            Assert.Equal("Impor Satu|PCS|5|5|1000.00|1500.00|50|5|5", Hasil(k1));
+            Assert.Equal("Impor Dua|BOX|7|7|2000.00|2600.00|30|7|7", Hasil(k2));
             File.Delete(file);
             main.Dispose();
         }

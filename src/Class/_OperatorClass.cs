@@ -92,7 +92,7 @@ namespace SoftwareApotek.Class
 
         public tb_operator login(string nama, string password)
         {
-            string sqlCount = "Select count(*) from tb_operator where no_karyawan=@no_karyawan and password=md5(@pass)";
+            string sqlCount = "Select count(*) from tb_operator where no_karyawan=@no_karyawan and password=md5(@pass) AND hapus='N'";
 
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
@@ -101,7 +101,7 @@ namespace SoftwareApotek.Class
 
                 if (jml > 0)
                 {
-                    tb_operator hasil = konek.QueryFirst<tb_operator>("select * from tb_operator where no_karyawan=@no_karyawan and password=md5(@pass)", new { no_karyawan = nama, pass = password });
+                    tb_operator hasil = konek.QueryFirst<tb_operator>("select * from tb_operator where no_karyawan=@no_karyawan and password=md5(@pass) AND hapus='N'", new { no_karyawan = nama, pass = password });
                     return hasil;
                 }
 

@@ -94,6 +94,12 @@ namespace SoftwareApotek.Forms.Operator
                 MessageBox.Show("No Karyawan dan Nama harus diisi", "Konfirmasi", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            // Only the password's hash is stored, so it is typed again with every save.
+            if (passwordTxt.Text == "")
+            {
+                MessageBox.Show("Password harus diisi", "Konfirmasi", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             operatorClass.Insert(new tb_operator { no_karyawan = noKaryawanTxt.Text, nama = namaTxt.Text, alamat = alamatTxt.Text, identitas = identitasTxt.Text, divisi = divisiCombo.Text, password = passwordTxt.Text });
             MessageBox.Show(operatorClass.Pesan, "Konfirmasi", MessageBoxButtons.OK);
             tampil();

@@ -109,9 +109,9 @@ namespace SoftwareApotek.Forms.Utility
                     // just below.
                     xr += 1;
                     // Only the row directly above is compared, so a repeated code is listed only
-                    // when the repeats are adjacent. Every row also runs one database query
-                    // through cekKode.
-                    if (kode == sheet[R - 1, 1].Value || !string.IsNullOrEmpty(cekKode(kode)))
+                    // when the repeats are adjacent. Every row with a code also runs one database
+                    // query through cekKode; a row without a code is never flagged.
+                    if (!string.IsNullOrEmpty(kode) && (kode == sheet[R - 1, 1].Value || !string.IsNullOrEmpty(cekKode(kode))))
                     {
                         // Flagged codes are only listed; the row is still added to the grid and is
                         // still imported later.
@@ -173,7 +173,8 @@ namespace SoftwareApotek.Forms.Utility
                         harga_beli_terakhir = Convert.ToDecimal(dgExcel[c_hpp.Index, i].Value),
                         satuan = dgExcel[c_unit.Index, i].Value.ToString(),
                         stok = Convert.ToDouble(dgExcel[c_stock_awal.Index, i].Value),
-                        harga_1 = Convert.ToDecimal(dgExcel[c_h1.Index, i].Value)
+                        harga_1 = Convert.ToDecimal(dgExcel[c_h1.Index, i].Value),
+                        mark_up_1 = Convert.ToDouble(dgExcel[c_m1.Index, i].Value)
                     });
                 }
             }
