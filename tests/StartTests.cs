@@ -97,6 +97,47 @@ namespace SoftwareApotek.Tests
                 VarGlobal.Constring = new databaseClass().Constring;
             }
         }
+        [Fact]
+        public void ClosingButtonsLeaveTheMainWindowEnabled()
+        {
+            var main = new MainForm3();
+            main.Show();
+            using (var ui = new Ui())
+            {
+                ui.Open<Forms.Barang.inputBarangForm>(() => Ui.Click(main, "settingToolStripMenuItem_Click"), f => Ui.Click(f, "sfButton1_Click"));
+                Assert.True(main.Enabled);
+                ui.Open<Forms.Stok.AnalisaStokForm>(() => Ui.Click(main, "mnAnalisaStok_Click"), f => Ui.Click(f, "keluarBtn_Click"));
+                Assert.True(main.Enabled);
+                ui.Open<Forms.PenjualanResep.PenjualanResepForm>(() => Ui.Click(main, "mnHitungResep_Click"), f => Ui.Click(f, "btnTutup_Click"));
+                Assert.True(main.Enabled);
+            }
+            foreach (var f in main.OwnedForms) f.Dispose();
+            main.Dispose();
+        }
+
+        /// <summary>Opens Setting Database from a shown login and saves it; the dialog is left to the collector.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static System.WeakReference SettingDatabase()
+        {
+            System.WeakReference dialog = null;
+            using (var ui = new Ui())
+            {
+                var login = new LoginForm();
+                login.Show();
+                ui.Open<SettingDatabaseForm>(() => Ui.Click(login, "settingBtn_Click"), f => { dialog = new System.WeakReference(f); Ui.Click(f, "simpanBtn_Click"); });
+                login.Dispose();
+            }
+            return dialog;
+        }
+
+        [Fact]
+        public void ClosedSettingDatabaseIsCollectedWithoutEndingTheRun()
+        {
+            var dialog = SettingDatabase();
+            Ui.Pump(200);
+            for (int i = 0; i < 3; i++) { System.GC.Collect(); System.GC.WaitForPendingFinalizers(); }
+            Assert.False(dialog.IsAlive);
+        }
 
         [Fact]
         public void StokClassMovesShopAndWarehouseStock()

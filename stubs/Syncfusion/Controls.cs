@@ -36,6 +36,11 @@ namespace Syncfusion.WinForms.Controls
 
     public class SfForm : Form
     {
+        // A closed dialog that nobody disposes is never finalized: under Mono, Form.Dispose(false)
+        // on the finalizer thread lays out the form (removing the message boxes it owns) with a
+        // font that may already be finalized, and the GDI+ error ends the program.
+        public SfForm() { System.GC.SuppressFinalize(this); }
+
         public FormStyle Style { get; } = new FormStyle();
     }
 

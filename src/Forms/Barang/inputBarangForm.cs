@@ -79,7 +79,7 @@ namespace SoftwareApotek.Forms.Barang
 
         private void sfButton1_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void sfButton2_Click(object sender, EventArgs e)
@@ -146,8 +146,8 @@ namespace SoftwareApotek.Forms.Barang
         }
 
         /// <summary>
-        /// An empty code or a null result leaves every field as it was. Barcode, active flag and
-        /// expiry are not loaded here.
+        /// An empty code or a null result leaves every field as it was. The active flag is not
+        /// loaded here; an item without expiry shows the picker's MaxDate, as Kosong does.
         /// </summary>
         private void cari()
         {
@@ -157,6 +157,8 @@ namespace SoftwareApotek.Forms.Barang
                 if (mdl != null)
                 {
                     namaBarangText.Text = mdl.nama_barang;
+                    barcodeText.Text = mdl.barcode;
+                    dateTimePicker1.Value = mdl.tgl_expired < dateTimePicker1.MinDate ? dateTimePicker1.MaxDate : mdl.tgl_expired;
                     satuanText.Text = mdl.satuan;
                     supplierTxt.Text = mdl.kd_supplier;
                     hargaBeliTerakhirDec.DecimalValue = mdl.harga_beli_terakhir;

@@ -188,13 +188,9 @@ namespace SoftwareApotek.Forms.Stok
             await GetAnalisa(cariBrgTxt.Text, "", hargaBeliDec.DecimalValue);
         }
 
-        /// <summary>
-        /// Disposing rather than closing releases the form immediately; it cannot be shown again
-        /// afterwards.
-        /// </summary>
         private void keluarBtn_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>
