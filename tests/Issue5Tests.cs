@@ -115,7 +115,7 @@ namespace SoftwareApotek.Tests
             Assert.Equal(a + ":2:1200.00," + b + ":1:800.00,-:1:0.00/" + resep, TestDb.Scalar<string>(
                 "select concat(group_concat(concat_ws(':',ifnull(kode_barang,'-'),jumlah,harga_pokok) order by id),'/',max(no_resep)) from tb_jual_detail where no_nota=@nota", new { nota }));
             Assert.Equal(8, TestDb.Stok(a));
-            Assert.Equal(4, TestDb.Stok(b));
+            Assert.Equal(3, TestDb.Stok(b));
             string struk = File.ReadAllText(TestDb.Printer);
             Assert.Contains("No Nota   :" + nota, struk);
             Assert.Contains("RESEP", struk.Substring(struk.LastIndexOf(nota)));
@@ -238,10 +238,11 @@ namespace SoftwareApotek.Tests
         }
 
         [Fact]
-        public void HitungResepSavesThenUpdatesAndMovesStokProses()
+        public void HitungResepSavesReloadsUpdatesAndIsSoldOnce()
         {
             string a = TestDb.Barang(stok: 10);
-            string no = null;
+            TestDb.Exec("update barang set harga_2=2800 where kode_barang=@a", new { a });
+            string no = null, nota = null;
             var main = new MainForm3();
             using (var ui = new Ui())
             {
@@ -262,15 +263,59 @@ namespace SoftwareApotek.Tests
                     Assert.Equal(no, Ui.Get<Control>(f, "noResep").Text);
                     var dg = Ui.Get<DataGridView>(f, "dgBeli");
                     Assert.Equal("Barang " + a, dg.Rows[0].Cells["c_namabrg"].Value);
+                    Assert.Equal(2800m, dg.Rows[0].Cells["c_harga_resep"].Value);
                     dg.Rows[0].Cells["c_qty"].Value = 5.0;
                     Ui.Click(f, "simpanBtn_Click");
                 });
                 Assert.Equal(new[] { "Apakah Resep Sudah Benar?", "Resep Telah Tersimpan", "Apakah Resep Sudah Benar?", "Resep Telah Di Update" }, ui.Messages);
+                Assert.Equal(5, TestDb.Stok(a, "stok_proses"));
+                Assert.Equal("5:14000.00", TestDb.Scalar<string>("select group_concat(concat(jumlah,':',subtotal)) from tb_resep_detail where no_resep=@no", new { no }));
+                Assert.Equal("Pasien " + no, TestDb.Scalar<string>("select nama_konsumen from tb_resep where no_resep=@no", new { no }));
+                decimal total = TestDb.Scalar<decimal>("select total from tb_resep where no_resep=@no", new { no });
+
+                // Sold once: the items leave stok and stok_proses, and the prescription is not offered again.
+                ui.Open<PenjualanForm>(() => Ui.Click(main, "toolStripButton3_Click"), f =>
+                {
+                    PilihResep(ui, () => Ui.Click(f, "resepBtn_Click"), no);
+                    nota = Ui.Get<Control>(f, "noNotaTxt").Text;
+                    Ui.Get<Syncfusion.Windows.Forms.Tools.CurrencyTextBox>(f, "bayarDec").DecimalValue = 14000;
+                    Ui.Click(f, "simpanBtn_Click");
+                    ui.Open<ResepDataForm>(() => Ui.Click(f, "resepBtn_Click"), r =>
+                    {
+                        Ui.Get<Control>(r, "cariTxt").Text = no;
+                        Assert.Equal(0, Ui.Get<DataGridView>(r, "dgResep").Rows.Count);
+                    });
+                });
+                ui.Open<PejualanDataForm>(() => Ui.Click(main, "laporanPenjualanDetailToolStripMenuItem_Click"), f =>
+                    Assert.Equal(total, Pilih(f, DateTime.Today, "no_nota", nota).Rows.Cast<DataGridViewRow>().Single().Cells["subtotal"].Value));
             }
             main.Dispose();
-            Assert.Equal(5, TestDb.Stok(a, "stok_proses"));
-            Assert.Equal("5", TestDb.Scalar<string>("select group_concat(jumlah) from tb_resep_detail where no_resep=@no", new { no }));
-            Assert.Equal("Pasien " + no, TestDb.Scalar<string>("select nama_konsumen from tb_resep where no_resep=@no", new { no }));
+            Assert.Equal(5, TestDb.Stok(a));
+            Assert.Equal(0, TestDb.Stok(a, "stok_proses"));
+            Assert.Equal(nota, TestDb.Scalar<string>("select no_nota from tb_resep where no_resep=@no", new { no }));
+            Assert.Equal(a + ":5", TestDb.Scalar<string>("select group_concat(concat(ifnull(kode_barang,'-'),':',keluar)) from tb_kartu_stok where no_nota=@nota and transaksi='Penjualan'", new { nota }));
+        }
+
+        [Fact]
+        public void HapusResepDeletesTheSavedPrescriptionAndFreesStokProses()
+        {
+            string a = TestDb.Barang(stok: 10);
+            string no = Resep(a, 4, 2000, DateTime.Now);
+            var main = new MainForm3();
+            using (var ui = new Ui())
+            {
+                ui.Open<PenjualanResepForm>(() => Ui.Click(main, "mnHitungResep_Click"), f =>
+                {
+                    PilihResep(ui, () => Ui.Click(f, "historyBtn_Click"), no);
+                    Ui.Click(f, "hapusBtn_Click");
+                    Assert.Equal("", Ui.Get<Control>(f, "namaCustomerTxt").Text);
+                    Assert.Equal(0, Ui.Get<DataGridView>(f, "dgBeli").Rows.Count);
+                });
+                Assert.Equal(new[] { "Hapus RESEP" }, ui.Messages);
+            }
+            main.Dispose();
+            Assert.Equal(0, TestDb.Stok(a, "stok_proses"));
+            Assert.Equal(0, TestDb.Scalar<int>("select count(*) from tb_resep where no_resep=@no", new { no }) + TestDb.Scalar<int>("select count(*) from tb_resep_detail where no_resep=@no", new { no }));
         }
 
         [Fact]

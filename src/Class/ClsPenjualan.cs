@@ -73,7 +73,8 @@ namespace SoftwareApotek.Class
         BarangClass barangClass=new BarangClass();
         /// <summary>
         /// Writes the sale master, then, only when details exist, the details and one outgoing
-        /// stock card per line. The caller provides the connection and any transaction.
+        /// stock card per item line; a prescription line moves its own items (JualResep). The
+        /// caller provides the connection and any transaction.
         /// </summary>
         public void Insert(tb_jual tb_Jual,MySqlConnection con)
         {
@@ -94,6 +95,11 @@ namespace SoftwareApotek.Class
                 BarangFifo barangFifo=new BarangFifo();
                 foreach (var i in tb_Jual.detail)
                 {
+                    if (!string.IsNullOrEmpty(i.no_resep))
+                    {
+                        JualResep(i, tgl_kartu_stok, con);
+                        continue;
+                    }
                     //insert kartu stok
                     tb_kartu_stok tb_kartu_stok = new tb_kartu_stok()
                     {
@@ -108,6 +114,25 @@ namespace SoftwareApotek.Class
                     stokClass.InsertStok(tb_kartu_stok, con, null);
                 }
             }
+        }
+
+        /// <summary>
+        /// A sold prescription: each of its items leaves the shop stock with a 'Penjualan' stock
+        /// card and leaves stok_proses, and the prescription takes the sale's number.
+        /// </summary>
+        void JualResep(tb_jual_detail resep, DateTime tanggal, MySqlConnection con)
+        {
+            var items = con.Query<tb_kartu_stok>("select kode_barang, jumlah keluar from tb_resep_detail where no_resep=@no_resep", new { resep.no_resep }).AsList();
+            foreach (var x in items)
+            {
+                x.tanggal = tanggal;
+                x.no_nota = resep.no_nota;
+                x.transaksi = "Penjualan";
+                stokClass.InsertStok(x, con, null);
+                x.keluar = -x.keluar;
+            }
+            barangClass.UpdateStokKeluarResep(items, con);
+            con.Execute("UPDATE tb_resep SET no_nota=@no_nota WHERE no_resep=@no_resep", new { resep.no_nota, resep.no_resep });
         }
 
         /// <summary>
@@ -260,7 +285,7 @@ namespace SoftwareApotek.Class
             {
                 string sql = "SELECT        tb_jual_detail.no_nota,tb_jual_detail.kode_barang, "
                     + " barang.nama_barang, tb_jual_detail.jumlah, tb_jual_detail.harga, tb_jual_detail.satuan, tb_jual_detail.subtotal "
-                    + "FROM  tb_jual_detail INNER JOIN barang "
+                    + "FROM  tb_jual_detail LEFT JOIN barang "
                     + " ON tb_jual_detail.kode_barang = barang.kode_barang "
                     + " WHERE  tb_jual_detail.no_nota=@no_nota";
                 con.Open();

@@ -54,28 +54,46 @@ namespace SoftwareApotek.Class
             var rows = resep.details.Select(d => new { d.no_resep, d.kode_barang, d.satuan, d.jumlah, d.harga_resep, d.subtotal, d.harga_pokok, d.subtotal_pokok, d.laba }).ToList();
             var stok = resep.details.Select(d => new tb_kartu_stok { kode_barang = d.kode_barang, keluar = d.jumlah }).ToList();
             string header = "tgl=@tgl,no_nota=@no_nota,nama_konsumen=@nama_konsumen,alamat=@alamat,subtotal=@subtotal,tambahan=@tambahan,uang_resep=@uang_resep,total=@total,catatan=@catatan,waktu=@waktu,nama_operator=@nama_operator";
+            Transaksi(con =>
+            {
+                if (update)
+                {
+                    HapusDetail(resep.no_resep, con);
+                    con.Execute("UPDATE tb_resep SET " + header + " WHERE no_resep=@no_resep", resep);
+                }
+                else
+                {
+                    con.Execute("INSERT INTO tb_resep SET no_resep=@no_resep," + header, resep);
+                }
+                con.Execute("INSERT INTO tb_resep_detail SET no_resep=@no_resep,kode_barang=@kode_barang,satuan=@satuan,jumlah=@jumlah,harga_resep=@harga_resep,subtotal=@subtotal,harga_pokok=@harga_pokok,subtotal_pokok=@subtotal_pokok,laba=@laba", rows);
+                barangClass.UpdateStokKeluarResep(stok, con);
+            });
+        }
+
+        /// <summary>
+        /// Deletes a saved prescription and its lines in one transaction; their quantities leave
+        /// stok_proses.
+        /// </summary>
+        public void HapusResep(string no_resep)
+        {
+            Transaksi(con =>
+            {
+                HapusDetail(no_resep, con);
+                con.Execute("DELETE FROM tb_resep WHERE no_resep=@no_resep", new { no_resep });
+            });
+        }
+
+        /// <summary>Runs kerja on one connection in one transaction; Saved and Pesan tell how it went.</summary>
+        void Transaksi(Action<MySqlConnection> kerja)
+        {
             try
             {
                 using (TransactionScope ts = new TransactionScope())
+                using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
-                    using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
-                    {
-                        con.Open();
-                        if (update)
-                        {
-                            var lama = con.Query<tb_kartu_stok>("select kode_barang, -jumlah keluar from tb_resep_detail where no_resep=@no_resep", new { resep.no_resep }).ToList();
-                            barangClass.UpdateStokKeluarResep(lama, con);
-                            con.Execute("DELETE FROM tb_resep_detail WHERE no_resep=@no_resep", new { resep.no_resep });
-                            con.Execute("UPDATE tb_resep SET " + header + " WHERE no_resep=@no_resep", resep);
-                        }
-                        else
-                        {
-                            con.Execute("INSERT INTO tb_resep SET no_resep=@no_resep," + header, resep);
-                        }
-                        con.Execute("INSERT INTO tb_resep_detail SET no_resep=@no_resep,kode_barang=@kode_barang,satuan=@satuan,jumlah=@jumlah,harga_resep=@harga_resep,subtotal=@subtotal,harga_pokok=@harga_pokok,subtotal_pokok=@subtotal_pokok,laba=@laba", rows);
-                        barangClass.UpdateStokKeluarResep(stok, con);
-                        ts.Complete();
-                    }
+                    con.Open();
+                    kerja(con);
+                    ts.Complete();
                 }
                 Saved = true;
                 Pesan = string.Empty;
@@ -85,6 +103,14 @@ namespace SoftwareApotek.Class
                 Saved = false;
                 Pesan = ex.Message;
             }
+        }
+
+        /// <summary>Takes the lines' quantities back out of stok_proses and deletes the lines.</summary>
+        void HapusDetail(string no_resep, MySqlConnection con)
+        {
+            var lama = con.Query<tb_kartu_stok>("select kode_barang, -jumlah keluar from tb_resep_detail where no_resep=@no_resep", new { no_resep }).ToList();
+            barangClass.UpdateStokKeluarResep(lama, con);
+            con.Execute("DELETE FROM tb_resep_detail WHERE no_resep=@no_resep", new { no_resep });
         }
 
         public tb_resep CariResep2(string no_resep)

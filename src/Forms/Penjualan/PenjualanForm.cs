@@ -182,12 +182,14 @@ namespace SoftwareApotek.Forms
         }
 
         /// <summary>
-        /// Adds a saved prescription, chosen in ResepDataForm, as one line with its number and total.
+        /// Adds a saved prescription not sold yet, chosen in ResepDataForm, as one line with its
+        /// number and total.
         /// </summary>
         protected void resepBtn_Click(object sender, EventArgs e)
         {
             PenjualanResep.ResepDataForm frm = new PenjualanResep.ResepDataForm();
             frm.ShowInTaskbar = false;
+            frm.belumTerjual = true;
             frm.ShowDialog();
             if (string.IsNullOrEmpty(frm.no_resep))
                 return;

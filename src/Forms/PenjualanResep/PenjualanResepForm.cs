@@ -36,8 +36,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
 
         private void btnTutup_Click(object sender, EventArgs e)
         {
-            // Disposing the form also closes it.
-            this.Dispose();
+            this.Close();
         }
 
         private void namaCustomerTxt_KeyDown(object sender, KeyEventArgs e)
@@ -367,7 +366,17 @@ namespace SoftwareApotek.Forms.PenjualanResep
             DialogResult dialogResult = MessageBox.Show("Hapus RESEP", "Konfirmasi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-
+                // A number that is not saved yet only clears the form.
+                if (resepClass.StatusUpdate(noResep.Text))
+                {
+                    resepClass.HapusResep(noResep.Text);
+                    if (!resepClass.Saved)
+                    {
+                        MessageBox.Show("Resep Gagal Di Hapus " + resepClass.Pesan, "Gagal Hapus", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                }
+                kosongForm();
             }
         }
 

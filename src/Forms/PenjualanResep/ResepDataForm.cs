@@ -8,12 +8,13 @@ using System.Windows.Forms;
 namespace SoftwareApotek.Forms.PenjualanResep
 {
     /// <summary>
-    /// Lists the saved prescriptions, searched by name or number; choosing one sets no_resep and
-    /// its lines and closes.
+    /// Lists the saved prescriptions, searched by name or number (with belumTerjual, only those
+    /// not sold yet); choosing one sets no_resep and its lines and closes.
     /// </summary>
     public class ResepDataForm : SfForm
     {
         public string no_resep;
+        public bool belumTerjual;
         public System.Collections.Generic.List<Class.tb_resep_detail> _Resep_Detail;
         private AutoLabel autoLabel1;
         private TextBoxExt cariTxt;
@@ -42,7 +43,9 @@ namespace SoftwareApotek.Forms.PenjualanResep
 
         private void cariTxt_TextChanged(object sender, EventArgs e)
         {
-            dgResep.DataSource = resepClass.DataResep(cariTxt.Text);
+            var dt = resepClass.DataResep(cariTxt.Text);
+            if (belumTerjual) dt.DefaultView.RowFilter = "no_nota IS NULL OR no_nota = ''";
+            dgResep.DataSource = dt;
         }
 
         private void pilihBtn_Click(object sender, EventArgs e)
