@@ -240,7 +240,7 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void HitungResepSavesReloadsUpdatesAndIsSoldOnce()
         {
-            string a = TestDb.Barang(stok: 10);
+            string a = TestDb.Barang(stok: 10), b = TestDb.Barang(stok: 10);
             TestDb.Exec("update barang set harga_2=2800 where kode_barang=@a", new { a });
             string no = null, nota = null;
             var main = new MainForm3();
@@ -256,6 +256,10 @@ namespace SoftwareApotek.Tests
                     Assert.True(Ui.Until(() => Ui.Get<Control>(f, "namaBrgTxt").Text != ""));
                     Ui.Get<Syncfusion.Windows.Forms.Tools.DoubleTextBox>(f, "jumlhDbl").DoubleValue = 3;
                     Ui.Click(f, "addBtn_Click");
+                    Ui.Get<Control>(f, "kodeBrgTxt").Text = b;
+                    Ui.Call(f, "kodeBrgTxt_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    Assert.True(Ui.Until(() => Ui.Get<Control>(f, "namaBrgTxt").Text != ""));
+                    Ui.Click(f, "addBtn_Click");
                     Ui.Click(f, "simpanBtn_Click");
                     Assert.Equal(3, TestDb.Stok(a, "stok_proses"));
 
@@ -265,20 +269,23 @@ namespace SoftwareApotek.Tests
                     Assert.Equal("Barang " + a, dg.Rows[0].Cells["c_namabrg"].Value);
                     Assert.Equal(2800m, dg.Rows[0].Cells["c_harga_resep"].Value);
                     dg.Rows[0].Cells["c_qty"].Value = 5.0;
+                    Assert.Equal(15500m, Ui.Get<Syncfusion.Windows.Forms.Tools.CurrencyTextBox>(f, "totalSubtotalDec").DecimalValue);
+                    Assert.Equal(15500m, Ui.Get<Syncfusion.Windows.Forms.Tools.CurrencyTextBox>(f, "totalResep").DecimalValue);
                     Ui.Click(f, "simpanBtn_Click");
                 });
                 Assert.Equal(new[] { "Apakah Resep Sudah Benar?", "Resep Telah Tersimpan", "Apakah Resep Sudah Benar?", "Resep Telah Di Update" }, ui.Messages);
                 Assert.Equal(5, TestDb.Stok(a, "stok_proses"));
-                Assert.Equal("5:14000.00", TestDb.Scalar<string>("select group_concat(concat(jumlah,':',subtotal)) from tb_resep_detail where no_resep=@no", new { no }));
+                Assert.Equal("5:14000.00,1:1500.00", TestDb.Scalar<string>("select group_concat(concat(jumlah,':',subtotal) order by jumlah desc) from tb_resep_detail where no_resep=@no", new { no }));
                 Assert.Equal("Pasien " + no, TestDb.Scalar<string>("select nama_konsumen from tb_resep where no_resep=@no", new { no }));
                 decimal total = TestDb.Scalar<decimal>("select total from tb_resep where no_resep=@no", new { no });
+                Assert.Equal(15500m, total);
 
                 // Sold once: the items leave stok and stok_proses, and the prescription is not offered again.
                 ui.Open<PenjualanForm>(() => Ui.Click(main, "toolStripButton3_Click"), f =>
                 {
                     PilihResep(ui, () => Ui.Click(f, "resepBtn_Click"), no);
                     nota = Ui.Get<Control>(f, "noNotaTxt").Text;
-                    Ui.Get<Syncfusion.Windows.Forms.Tools.CurrencyTextBox>(f, "bayarDec").DecimalValue = 14000;
+                    Ui.Get<Syncfusion.Windows.Forms.Tools.CurrencyTextBox>(f, "bayarDec").DecimalValue = total;
                     Ui.Click(f, "simpanBtn_Click");
                     ui.Open<ResepDataForm>(() => Ui.Click(f, "resepBtn_Click"), r =>
                     {
@@ -291,9 +298,9 @@ namespace SoftwareApotek.Tests
             }
             main.Dispose();
             Assert.Equal(5, TestDb.Stok(a));
-            Assert.Equal(0, TestDb.Stok(a, "stok_proses"));
+            Assert.Equal(0, TestDb.Stok(a, "stok_proses") + TestDb.Stok(b, "stok_proses"));
             Assert.Equal(nota, TestDb.Scalar<string>("select no_nota from tb_resep where no_resep=@no", new { no }));
-            Assert.Equal(a + ":5", TestDb.Scalar<string>("select group_concat(concat(ifnull(kode_barang,'-'),':',keluar)) from tb_kartu_stok where no_nota=@nota and transaksi='Penjualan'", new { nota }));
+            Assert.Equal(a + ":5," + b + ":1", TestDb.Scalar<string>("select group_concat(concat(ifnull(kode_barang,'-'),':',keluar) order by keluar desc) from tb_kartu_stok where no_nota=@nota and transaksi='Penjualan'", new { nota }));
         }
 
         [Fact]

@@ -444,6 +444,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
                     // by an empty price.
                     _subtotal = Convert.ToDecimal(dgBeli[c_qty.Index, e.RowIndex].Value) * Convert.ToDecimal(dgBeli[c_harga_resep.Index, e.RowIndex].Value);
                     dgBeli[c_subtotal.Index, e.RowIndex].Value = _subtotal;
+                    HitungTotal();
                 }
             }
 
