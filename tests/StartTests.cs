@@ -8,6 +8,9 @@ namespace SoftwareApotek.Tests
 {
     public class StartTests
     {
+        // A test here may be the run's first: db.Json and the operator come from TestDb's set-up.
+        public StartTests() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TestDb).TypeHandle);
+
         LoginForm Login(string no, string pass, Ui ui)
         {
             var login = new LoginForm();
@@ -115,28 +118,18 @@ namespace SoftwareApotek.Tests
             main.Dispose();
         }
 
-        /// <summary>Opens Setting Database from a shown login and saves it; the dialog is left to the collector.</summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        static System.WeakReference SettingDatabase()
+        [Fact]
+        public void ClosedSettingDatabaseOwnsNoMessageBox()
         {
-            System.WeakReference dialog = null;
+            SettingDatabaseForm dialog = null;
             using (var ui = new Ui())
             {
                 var login = new LoginForm();
                 login.Show();
-                ui.Open<SettingDatabaseForm>(() => Ui.Click(login, "settingBtn_Click"), f => { dialog = new System.WeakReference(f); Ui.Click(f, "simpanBtn_Click"); });
+                ui.Open<SettingDatabaseForm>(() => Ui.Click(login, "settingBtn_Click"), f => { dialog = f; Ui.Click(f, "simpanBtn_Click"); });
                 login.Dispose();
             }
-            return dialog;
-        }
-
-        [Fact]
-        public void ClosedSettingDatabaseIsCollectedWithoutEndingTheRun()
-        {
-            var dialog = SettingDatabase();
-            Ui.Pump(200);
-            for (int i = 0; i < 3; i++) { System.GC.Collect(); System.GC.WaitForPendingFinalizers(); }
-            Assert.False(dialog.IsAlive);
+            Assert.Empty(dialog.OwnedForms);
         }
 
         [Fact]

@@ -36,10 +36,18 @@ namespace Syncfusion.WinForms.Controls
 
     public class SfForm : Form
     {
-        // A closed dialog that nobody disposes is never finalized: under Mono, Form.Dispose(false)
-        // on the finalizer thread lays out the form (removing the message boxes it owns) with a
-        // font that may already be finalized, and the GDI+ error ends the program.
+        // Under Mono, a form finalized with owned forms left lays out its owner on the finalizer
+        // thread (Form.Dispose(false) removes the form from its owner), with a font that may
+        // already be finalized, and the GDI+ error ends the program. So a closed dialog that
+        // nobody disposes is never finalized, and a closed form lets go of the forms it owns
+        // (the message boxes it showed), so that their finalizers no longer reach it.
         public SfForm() { System.GC.SuppressFinalize(this); }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form f in OwnedForms) f.Owner = null;
+            base.OnFormClosed(e);
+        }
 
         public FormStyle Style { get; } = new FormStyle();
     }
