@@ -28,6 +28,9 @@ namespace SoftwareApotek.Tests
             VarGlobal.Constring = new databaseClass().Constring;
             VarGlobal.Operator = "1";
             VarGlobal.Divisi = "Owner";
+            // Mono's DataGridView repaints forever when Analisa Stok's first list just fills its
+            // grid (18 active items here); with 40 or more the list always scrolls.
+            while (Scalar<int>("select count(*) from barang where is_aktif='Y'") < 40) Barang();
         }
 
         /// <summary>A code no other test uses in this run, such as "T1349020".</summary>
