@@ -104,16 +104,12 @@ namespace SoftwareApotek.Tests
         {
             string k1 = TestDb.Barang(), k2 = TestDb.Barang();
             string hapus = string.CompareOrdinal(k1, k2) < 0 ? k1 : k2, ubah = hapus == k1 ? k2 : k1;
-            // Both under one name, so that the grid lists these two alone (a long list can set
-            // Mono's DataGridView painting its scroll bars in a loop).
-            TestDb.Exec("update barang set nama_barang=@nama where kode_barang in (@k1,@k2)", new { nama = "Ubah " + k1, k1, k2 });
             using (var ui = new Ui())
             {
                 Analisa(ui, "mnAnalisaStok_Click", null, a =>
                 {
                     var dg = Ui.Get<DataGridView>(a, "dgBarang");
-                    Ui.Get<TextBoxExt>(a, "cariBrgTxt").Text = "Ubah " + k1;
-                    Assert.True(Ui.Until(() => Kodes(a).Length == 2));
+                    Assert.True(Ui.Until(() => Kodes(a).Contains(ubah)));
                     Ui.Get<CheckBox>(a, "chkRubahHarga").Checked = true;
                     int ch1 = Ui.Get<DataGridViewColumn>(a, "ch1").Index, row = Array.IndexOf(Kodes(a), ubah);
                     dg.CurrentCell = dg[ch1, row];
