@@ -40,11 +40,15 @@ namespace SoftwareApotek.Tests
                 Assert.Contains(notif.dataMinus.Rows.Cast<System.Data.DataRow>(), r => (string)r["kode_barang"] == kurang);
 
                 // Logout shows a new login modally; its own login hides it and opens a new main window.
+                // A refused try first: the hidden login must not keep its message box.
                 ui.Open<LoginForm>(() => Ui.Click(main, "logoutToolStripMenuItem_Click"), l =>
                 {
                     Ui.Get<Control>(l, "noKaryawanTxt").Text = "1";
+                    Ui.Get<Control>(l, "passwordTxt").Text = "salah";
+                    Ui.Click(l, "masukBtn_Click");
                     Ui.Get<Control>(l, "passwordTxt").Text = "admin";
                     Ui.Click(l, "masukBtn_Click");
+                    Assert.Empty(l.OwnedForms);
                 });
                 Assert.True(main.IsDisposed);
                 var baru = Application.OpenForms.OfType<MainForm3>().Single(f => !f.IsDisposed);

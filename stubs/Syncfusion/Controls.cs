@@ -39,14 +39,15 @@ namespace Syncfusion.WinForms.Controls
         // Under Mono, a form finalized with owned forms left lays out its owner on the finalizer
         // thread (Form.Dispose(false) removes the form from its owner), with a font that may
         // already be finalized, and the GDI+ error ends the program. So a closed dialog that
-        // nobody disposes is never finalized, and a closed form lets go of the forms it owns
-        // (the message boxes it showed), so that their finalizers no longer reach it.
+        // nobody disposes is never finalized, and a form that stops being shown (hidden, or
+        // closed, which hides it first) lets go of the forms it owns (the message boxes it
+        // showed), so that their finalizers no longer reach it.
         public SfForm() { System.GC.SuppressFinalize(this); }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        protected override void OnVisibleChanged(System.EventArgs e)
         {
-            foreach (Form f in OwnedForms) f.Owner = null;
-            base.OnFormClosed(e);
+            if (!Visible) foreach (Form f in OwnedForms) f.Owner = null;
+            base.OnVisibleChanged(e);
         }
 
         public FormStyle Style { get; } = new FormStyle();
