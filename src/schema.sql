@@ -36,6 +36,8 @@ CREATE TABLE barang_fifo (
   tgl DATETIME, noref VARCHAR(50), kode_barang VARCHAR(30), harga_beli DECIMAL(15,2) NOT NULL DEFAULT 0,
   qty_masuk DOUBLE NOT NULL DEFAULT 0, qty_keluar DOUBLE NOT NULL DEFAULT 0, sisa DOUBLE NOT NULL DEFAULT 0
 );
+-- A new batch has left what came in less what went out (BarangFifo inserts leave sisa out).
+CREATE TRIGGER barang_fifo_sisa BEFORE INSERT ON barang_fifo FOR EACH ROW SET NEW.sisa = NEW.qty_masuk - NEW.qty_keluar;
 CREATE TABLE tb_kartu_stok (
   id BIGINT AUTO_INCREMENT PRIMARY KEY,
   kode_barang VARCHAR(30), tanggal DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP, no_nota VARCHAR(50),

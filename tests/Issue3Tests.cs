@@ -170,7 +170,7 @@ namespace SoftwareApotek.Tests
         public void SettingBarangSavesLoadsPicksSupplierLooksUpAndDeactivates()
         {
             string ada = TestDb.Barang();
-            TestDb.Exec("update barang set tgl_expired='2027-03-31' where kode_barang=@ada", new { ada });
+            TestDb.Exec("update barang set tgl_expired='2027-03-31', lokasi='R1', min_stok=3 where kode_barang=@ada", new { ada });
             string nama = "Qbarang " + TestDb.Kode();
             var main = new MainForm3();
             using (var ui = new Ui())
@@ -193,11 +193,12 @@ namespace SoftwareApotek.Tests
                     Ui.Click(f, "kode_barangText_Leave");
                     Assert.Equal("Barang " + ada, Ui.Get<Control>(f, "namaBarangText").Text);
 
-                    // A grid click loads the item.
+                    // A grid click loads the item, leaving nothing of the one shown before.
                     Set(f, "textBoxExt1", nama);
                     Pilih(f, "dataGridView1", "dataGridView1_CellClick", 0, kode);
                     Assert.Equal(kode, kodeTxt.Text);
                     Assert.Equal(nama, Ui.Get<Control>(f, "namaBarangText").Text);
+                    Assert.Equal("||1", Ui.Get<Control>(f, "barcodeText").Text + "|" + Ui.Get<Control>(f, "lokasi").Text + "|" + Ui.Get<IntegerTextBox>(f, "minStokInt").IntegerValue);
 
                     // F7 opens the lookup; a double-clicked row loads that item, with its barcode and expiry.
                     Set(f, "barcodeText", "8993003");
@@ -215,9 +216,12 @@ namespace SoftwareApotek.Tests
                     Assert.Equal(ada, Ui.Get<Control>(f, "barcodeText").Text);
                     Assert.Equal(new DateTime(2027, 3, 31), Ui.Get<DateTimePicker>(f, "dateTimePicker1").Value.Date);
 
-                    // Hapus deactivates the item on screen.
+                    // Hapus deactivates the item on screen; its row still listed then loads nothing.
+                    Set(f, "textBoxExt1", "Barang " + ada);
                     Ui.Click(f, "HapusBtn_Click");
                     Assert.Equal("N", TestDb.Scalar<string>("select is_aktif from barang where kode_barang=@ada", new { ada }));
+                    Pilih(f, "dataGridView1", "dataGridView1_CellClick", 0, ada);
+                    Assert.Equal("", kodeTxt.Text);
                 });
                 Assert.Equal(new[] { "Barang Baru Telah Tersimpan", "Hapus Data Barang", "Data Barang Berhasil di Hapus" }, ui.Messages);
             }
@@ -227,14 +231,14 @@ namespace SoftwareApotek.Tests
         [Fact]
         public void ImporDataReadsTheSpreadsheetIntoItemsStockCardAndFifo()
         {
-            string k1 = TestDb.Kode("X"), k2 = TestDb.Kode("X");
+            string k1 = TestDb.Kode("X"), k2 = TestDb.Kode("X"), k3 = TestDb.Kode("X");
             string file = Path.Combine(Path.GetTempPath(), k1 + ".xlsx");
             using (var wb = new XLWorkbook())
             {
                 var ws = wb.AddWorksheet("Sheet1");
                 ws.Cell(1, 1).Value = "Data Barang";
                 ws.Cell(2, 1).Value = "inv_code";
-                object[][] rows = { new object[] { k1, "Impor Satu", 5, "PCS", 1000, 1500, 50 }, new object[] { k2, "Impor Dua", 7, "BOX", 2000, 2600, 30 } };
+                object[][] rows = { new object[] { k1, "Impor Satu", 5, "PCS", 1000, 1500, 50 }, new object[] { k2, "Impor Dua", 7, "BOX", 2000, 2600, 30 }, new object[] { k3, "Impor Tiga", 2, "PCS", "", 900, 10 } };
                 for (int r = 0; r < rows.Length; r++)
                     for (int c = 0; c < rows[r].Length; c++)
                         ws.Cell(r + 3, c + 1).Value = rows[r][c];
@@ -249,19 +253,33 @@ namespace SoftwareApotek.Tests
                 ui.Open<ImporExcelForm>(() => Ui.Click(main, "imporDataExcelToolStripMenuItem_Click"), f => { });
                 ui.Open<ImporExcelForm>(() => Ui.Click(main, "imporDataToolStripMenuItem_Click"), f =>
                 {
+                    // A cancelled file choice loads nothing and leaves the import off.
+                    ui.Open<Form>(() => Ui.Click(f, "sfButton1_Click"), d => { });
+                    Assert.False(Ui.Get<Control>(f, "sfButton2").Enabled);
                     Ui.Call(f, "LoadXls", file);
                     var g = Ui.Get<DataGridView>(f, "dgExcel");
+                    int baris = g.Rows.Count;
                     Assert.Equal(k2, (string)g[0, 1].Value);
                     Assert.Empty(Ui.Get<ListBox>(f, "listBox1").Items);
                     Ui.Click(f, "sfButton2_Click");
-                    // The import shows its message from a worker thread once it has committed;
-                    // the form stays open until that message is answered.
+                    // The import shows its message once it has committed; the form stays open
+                    // until that message is answered.
                     Assert.True(Ui.Until(() => ui.Messages.Contains("Data Telah Berhasil Di Impor"), 30000));
+
+                    // Loaded again, the file replaces the rows; its codes now exist, and importing them fails and says so.
+                    Ui.Call(f, "LoadXls", file);
+                    Assert.Equal(baris, g.Rows.Count);
+                    Assert.Equal(new[] { k1, k2, k3 }, Ui.Get<ListBox>(f, "listBox1").Items.Cast<string>());
+                    Ui.Click(f, "sfButton2_Click");
+                    Assert.True(Ui.Until(() => ui.Messages.Count == 4, 30000));
+                    Assert.True(Ui.Get<Control>(f, "sfButton2").Enabled);
                 });
-                Assert.Equal(new[] { "Impor data ke database", "Data Telah Berhasil Di Impor" }, ui.Messages);
+                Assert.Equal(new[] { "Impor data ke database", "Data Telah Berhasil Di Impor", "Impor data ke database" }, ui.Messages.Take(3));
+                Assert.StartsWith("Data Gagal Di Impor", ui.Messages[3]);
             }
             Assert.Equal("Impor Satu|PCS|5|5|1000.00|1500.00|50|5|5", Hasil(k1));
             Assert.Equal("Impor Dua|BOX|7|7|2000.00|2600.00|30|7|7", Hasil(k2));
+            Assert.Equal("Impor Tiga|PCS|2|2|0.00|900.00|10|2|2", Hasil(k3));
             File.Delete(file);
             main.Dispose();
         }
@@ -289,6 +307,16 @@ namespace SoftwareApotek.Tests
             Assert.Equal("gd|Awal|10|1200.00", TestDb.Scalar<string>("select concat(lokasi,'|',no_nota,'|',masuk,'|',harga_beli) from tb_kartu_stok where kode_barang=@kode and transaksi='Awal'", new { kode }));
             Assert.Equal("10|1200.00", TestDb.Scalar<string>("select concat(qty_masuk,'|',harga_beli) from barang_fifo where kode_barang=@kode and noref='Awal'", new { kode }));
             main.Dispose();
+
+            // Taken out first in, first out: the opening batch, then the rest from the next; a later take adds to what the batch gave.
+            using (var con = new MySqlConnector.MySqlConnection(VarGlobal.Constring))
+            {
+                var fifo = new BarangFifo();
+                fifo.InsertNoAsync(new System.Collections.Generic.List<barang_fifo> { new barang_fifo { tgl = DateTime.Now, noref = "B2", kode_barang = kode, qty_masuk = 5, harga_beli = 1300 } }, con, null);
+                fifo.AmbilFiFo(kode, 12, con);
+                fifo.AmbilFiFo(kode, 1, con);
+            }
+            Assert.Equal("10:0,3:2", TestDb.Scalar<string>("select group_concat(concat(qty_keluar,':',sisa) order by id) from barang_fifo where kode_barang=@kode", new { kode }));
         }
 
         [Fact]

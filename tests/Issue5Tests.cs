@@ -304,6 +304,59 @@ namespace SoftwareApotek.Tests
         }
 
         [Fact]
+        public void HitungResepTotalsFollowTakenOutLinesAndTheSurchargePercentage()
+        {
+            string a = TestDb.Barang(hargaBeli: 700), b = TestDb.Barang();
+            TestDb.Exec("update barang set harga_2=2800 where kode_barang=@a", new { a });
+            var main = new MainForm3();
+            using (var ui = new Ui())
+            {
+                ui.Open<PenjualanResepForm>(() => Ui.Click(main, "mnHitungResep_Click"), f =>
+                {
+                    foreach (var kode in new[] { a, b })
+                    {
+                        Ui.Get<Control>(f, "kodeBrgTxt").Text = kode;
+                        Ui.Call(f, "kodeBrgTxt_KeyDown", null, new KeyEventArgs(Keys.Return));
+                        Assert.True(Ui.Until(() => Ui.Get<Control>(f, "namaBrgTxt").Text != ""));
+                        Ui.Get<Syncfusion.Windows.Forms.Tools.DoubleTextBox>(f, "jumlhDbl").DoubleValue = 3;
+                        Ui.Click(f, "addBtn_Click");
+                    }
+                    Ui.Get<ComboBox>(f, "comboTambahan").SelectedItem = "10";
+                    Func<string> total = () => string.Join("|", new[] { "totalSubtotalDec", "tambahanRp", "totalResep" }.Select(n => Ui.Get<Syncfusion.Windows.Forms.Tools.CurrencyTextBox>(f, n).DecimalValue.ToString("0")));
+                    Assert.Equal("12900|1290|14190", total());
+
+                    // A double-clicked line leaves the grid and the totals; added again, it keeps its own cost.
+                    var dg = Ui.Get<DataGridView>(f, "dgBeli");
+                    dg.CurrentCell = dg[0, 0];
+                    Ui.Call(f, "dgBeli_CellDoubleClick", dg, new DataGridViewCellEventArgs(0, 0));
+                    Assert.Equal("4500|450|4950", total());
+                    Ui.Click(f, "addBtn_Click");
+                    Assert.Equal("12900|1290|14190", total());
+                    Assert.Equal(700m, dg.Rows[1].Cells["c_harga_beli"].Value);
+                });
+            }
+            main.Dispose();
+        }
+
+        [Fact]
+        public void NoteNumbersOfStoreUseAndPurchaseReturnsGoPast9999()
+        {
+            string awal = (300 + DateTime.Now.Year % 100) + "-";
+            using (var con = new MySqlConnection(VarGlobal.Constring))
+            {
+                foreach (var tabel in new[] { "tb_pakai", "tb_retur_beli" })
+                {
+                    TestDb.Exec("insert into " + tabel + " set no_nota=@no", new { no = awal + "09999" });
+                    try
+                    {
+                        Assert.Equal(awal + "10000", tabel == "tb_pakai" ? new PakaiClass().NoNota(con) : new ReturBeliClass().NoNota(con));
+                    }
+                    finally { TestDb.Exec("delete from " + tabel + " where no_nota=@no", new { no = awal + "09999" }); }
+                }
+            }
+        }
+
+        [Fact]
         public void HapusResepDeletesTheSavedPrescriptionAndFreesStokProses()
         {
             string a = TestDb.Barang(stok: 10);

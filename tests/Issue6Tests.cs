@@ -72,10 +72,17 @@ namespace SoftwareApotek.Tests
             {
                 Analisa(ui, "analisaStokToolStripMenuItem1_Click", null, a =>
                 {
+                    // A filter chosen while a name is typed clears the name, and the list keeps the filter.
+                    Action<Func<bool>> tetap = c => { Assert.True(Ui.Until(c)); Ui.Pump(1000); Assert.True(c()); };
+                    var cari = Ui.Get<TextBoxExt>(a, "cariBrgTxt");
+                    cari.Text = exp;
+                    tetap(() => Kodes(a).SequenceEqual(new[] { exp }));
                     Ui.Get<ComboBox>(a, "kategoriCombo").SelectedItem = "K";
-                    Assert.True(Ui.Until(() => Kodes(a).Contains(kode) && !Kodes(a).Contains(exp)));
+                    tetap(() => Kodes(a).Contains(kode) && !Kodes(a).Contains(exp));
+                    cari.Text = exp;
+                    tetap(() => Kodes(a).SequenceEqual(new[] { exp }));
                     Ui.Get<CurrencyTextBox>(a, "hargaBeliDec").DecimalValue = 9876000;
-                    Assert.True(Ui.Until(() => Kodes(a).Contains(kode) && Tabel(a, "dgBarang").Rows.Cast<DataRow>().All(r => (decimal)r["harga_beli"] >= 9876000)));
+                    tetap(() => Kodes(a).Contains(kode) && Tabel(a, "dgBarang").Rows.Cast<DataRow>().All(r => (decimal)r["harga_beli"] >= 9876000));
                     Ui.Get<TextBoxExt>(a, "cariBrgTxt").Text = kode;
                     Assert.True(Ui.Until(() => Kodes(a).SequenceEqual(new[] { kode })));
                     foreach (var p in new[] { "cetakBtn_Click:Harga Bebas", "BeliTerakhir_Click:Harga Beli", "sfButton3_Click:Daftar Barang", "cetakStokBtn_Click:Stok Barang", "ReOrderStokBtn_Click:ReOrder" })
@@ -113,16 +120,22 @@ namespace SoftwareApotek.Tests
                     Ui.Get<CheckBox>(a, "chkRubahHarga").Checked = true;
                     int ch1 = Ui.Get<DataGridViewColumn>(a, "ch1").Index, row = Array.IndexOf(Kodes(a), ubah);
                     dg.CurrentCell = dg[ch1, row];
+                    dg[Ui.Get<DataGridViewColumn>(a, "ch2").Index, row].Value = DBNull.Value;
                     dg[ch1, row].Value = 2222m;
-                    Assert.Equal(2222m, TestDb.Scalar<decimal>("select harga_1 from barang where kode_barang=@ubah", new { ubah }));
+                    Assert.Equal("2222.00|0.00", TestDb.Scalar<string>("select concat(harga_1,'|',harga_2) from barang where kode_barang=@ubah", new { ubah }));
                     Assert.Contains("Harga Telah Updated!", ui.Messages);
 
+                    // Deleted from a list of that one item, the emptied list then opens no stock card.
                     Ui.Get<CheckBox>(a, "chkRubahHarga").Checked = false;
-                    dg.CurrentCell = dg[0, Array.IndexOf(Kodes(a), hapus)];
+                    Ui.Get<TextBoxExt>(a, "cariBrgTxt").Text = hapus;
+                    Assert.True(Ui.Until(() => Kodes(a).SequenceEqual(new[] { hapus })));
+                    dg.CurrentCell = dg[0, 0];
                     Ui.Call(a, "dgBarang_KeyDown", dg, new KeyEventArgs(Keys.Delete));
                     Assert.True(Ui.Until(() => !Kodes(a).Contains(hapus)));
                     Assert.Equal(0, TestDb.Scalar<int>("select count(*) from barang where kode_barang=@hapus", new { hapus }));
                     Assert.Contains("Delete Data Barang", ui.Messages);
+                    Ui.Click(a, "kartuStokBtn_Click");
+                    Ui.Click(a, "sfButton1_Click_1");
                 });
             }
         }

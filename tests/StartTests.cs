@@ -28,9 +28,13 @@ namespace SoftwareApotek.Tests
             VarGlobal.Divisi = VarGlobal.Operator = null;
             string kurang = TestDb.Barang(stok: 1);
             TestDb.Exec("update barang set min_stok=5 where kode_barang=@kurang", new { kurang });
+            // The saved background picture is gone: the main window opens without it.
+            string bg = Application.StartupPath + "/bg.txt";
+            System.IO.File.WriteAllText(bg, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tidak-ada.png"));
             using (var ui = new Ui())
             {
                 var login = Login("1", "admin", ui);
+                System.IO.File.Delete(bg);
                 Assert.Equal("1", VarGlobal.Operator);
                 Assert.Equal("Owner", VarGlobal.Divisi);
                 var main = Application.OpenForms.OfType<MainForm3>().Single(f => !f.IsDisposed);

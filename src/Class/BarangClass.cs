@@ -52,10 +52,9 @@ namespace SoftwareApotek.Class
             {
                 using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                 {
-                    // In SQL, AND binds tighter than OR, so a barcode match returns the row even
-                    // when is_aktif is not 'Y'. QueryFirst throws when no row matches, and the
-                    // catch below turns that into 0.
-                    hargabarang data = con.QueryFirst<hargabarang>("select harga_1,harga_2,harga_3,harga_4 from barang where kode_barang=@kode and is_aktif='Y' or barcode=@barcode ", new { kode = kode, barcode = kode });
+                    // A code or barcode match counts only for an active item. QueryFirst throws
+                    // when no row matches, and the catch below turns that into 0.
+                    hargabarang data = con.QueryFirst<hargabarang>("select harga_1,harga_2,harga_3,harga_4 from barang where (kode_barang=@kode or barcode=@barcode) and is_aktif='Y' ", new { kode = kode, barcode = kode });
                     switch (jenis_harga)
                     {
                         case "H1":
@@ -363,17 +362,15 @@ namespace SoftwareApotek.Class
                 string where = "";
                 if (!string.IsNullOrEmpty(nama))
                 {
-                    where = "  WHERE is_aktif='Y' and nama_barang Like @nama or kode_barang=@kode or barcode=@kode";
+                    where = "  WHERE is_aktif='Y' and (nama_barang Like @nama or kode_barang=@kode or barcode=@kode)";
 
                 }
                 else
                 {
-                    // When a name is given, the purchase-price filter is ignored. The name
-                    // clause's OR is not bracketed, so code or barcode matches skip the is_aktif
-                    // check.
+                    // When a name is given, the purchase-price filter is ignored.
                     if (hargabeli > 0)
                     {
-                        where = $" WHERE is_aktif='Y' and harga_beli_terakhir >={hargabeli} ";
+                        where = " WHERE is_aktif='Y' and harga_beli_terakhir >=@hargabeli ";
                     }
                     else
                     {
@@ -387,6 +384,7 @@ namespace SoftwareApotek.Class
                 cmd.Parameters.AddWithValue("nama", "%" + nama + "%");
                 cmd.Parameters.AddWithValue("kode", nama);
                 cmd.Parameters.AddWithValue("kategori", kategori);
+                cmd.Parameters.AddWithValue("hargabeli", hargabeli);
                 var adp = new MySqlDataAdapter(cmd);
                 var dt = new DataTable();
                 adp.Fill(dt);
@@ -498,22 +496,26 @@ namespace SoftwareApotek.Class
             int x = 0;
             double MyQty = qty;
             long id = 0;
-            // If the requested quantity is more than the total remaining in the batches, data[x]
-            // goes out of range and throws.
+            // Each batch gives what it has left, up to what is still wanted; qty_keluar adds up
+            // over the calls. If the requested quantity is more than the total remaining in the
+            // batches, data[x] goes out of range and throws.
             while (qty > 0)
             {
                 id = data[x].id;
                 total = data[x].sisa;
                 if (total >= qty)
                 {
-                    total = data[x].qty_masuk - MyQty;
-                    con.Execute("update barang_fifo set qty_keluar=@qty,sisa=@sisa where id=@id", new { qty = MyQty, sisa = total, id = id });
+                    MyQty = qty;
+                    total = data[x].sisa - MyQty;
+                    con.Execute("update barang_fifo set qty_keluar=qty_keluar+@qty,sisa=@sisa where id=@id", new { qty = MyQty, sisa = total, id = id });
                     qty = 0;
                 }
                 else if (qty >= total)
                 {
-                    total = qty - MyQty;
-                    con.Execute("update barang_fifo set qty_keluar=@qty,sisa=@sisa where id=@id", new { qty = MyQty, sisa = total, id = id });
+                    MyQty = total;
+                    total = 0;
+                    con.Execute("update barang_fifo set qty_keluar=qty_keluar+@qty,sisa=@sisa where id=@id", new { qty = MyQty, sisa = total, id = id });
+                    qty -= MyQty;
                 }
                 x += 1;
 

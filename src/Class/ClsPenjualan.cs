@@ -267,7 +267,7 @@ namespace SoftwareApotek.Class
                 var parameter = new[]
                 {
                     new MySqlParameter("awal",awal.ToString("yyyy-MM-dd 00:00")),
-                    new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59")),
+                    new MySqlParameter("akhir",akhir.ToString("yyyy-MM-dd 23:59:59")),
                 };
                 sqlCommand.Parameters.AddRange(parameter);
                 var mySqlData = new MySqlDataAdapter(sqlCommand);

@@ -177,7 +177,7 @@ namespace SoftwareApotek.Class
             {
                 int angka = int.Parse(notaakhir.Substring(notaakhir.Length - 5, 5)) + 1;
                 string nota = "";
-                if (angka < 10000)
+                if (angka < 100000)
                 {
                     nota = ("0000" + angka.ToString()).Substring(("0000" + angka.ToString()).Length - 5, 5);
                 }
@@ -234,7 +234,7 @@ namespace SoftwareApotek.Class
                 };
 
                 MySqlParameter[] prm = {	new ("awal", awal.ToString("yyyy-MM-dd 00:00")),
-                                        new ("akhir", akhir.ToString("yyyy-MM-dd 23:59"))};
+                                        new ("akhir", akhir.ToString("yyyy-MM-dd 23:59:59"))};
                 cmd.Parameters.AddRange(prm);
                 MySqlDataAdapter da = new(cmd);
                 da.Fill(dt);

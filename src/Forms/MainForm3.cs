@@ -151,11 +151,12 @@ namespace SoftwareApotek.Forms
 
             PilihMenu();
             // bg.txt holds one image path, written by toolStripButton4_Click; the whole file
-            // content is used as the path.
+            // content is used as the path. A picture that is no longer there is left out.
             if (File.Exists(Application.StartupPath + "/bg.txt"))
             {
                 string path = File.ReadAllText(Application.StartupPath + "/bg.txt");
-                pictureBox1.Image = Image.FromFile(path);
+                if (File.Exists(path))
+                    pictureBox1.Image = Image.FromFile(path);
             }
             // cek barang di bawah stok minimum
             var sql = @"select kode_barang,nama_barang,stok stok_toko,stok_gudang 
@@ -391,6 +392,7 @@ from barang where min_stok>0 AND ((stok+stok_gudang)<min_stok)";
             string path = this.openFileDialog1.FileName;
             if (!string.IsNullOrEmpty(path))
             {
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = Image.FromFile(path);
                 // Overwrites bg.txt with the chosen path so that the next Load shows the same
                 // picture.

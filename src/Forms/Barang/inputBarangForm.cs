@@ -125,6 +125,9 @@ namespace SoftwareApotek.Forms.Barang
             lokasi.Text = "";
             harga1_dec.DecimalValue = 0;
             harga2_dec.DecimalValue = 0;
+            harga3_dec.DecimalValue = 0;
+            harga4_dec.DecimalValue = 0;
+            supplierTxt.Text = "";
             hargaBeliTerakhirDec.DecimalValue = 0;
             hargaPokokRataDec.DecimalValue = 0;
             minStokInt.IntegerValue = 0;
@@ -142,6 +145,7 @@ namespace SoftwareApotek.Forms.Barang
             tampilbarang tambahkategoriform1 = new tampilbarang();
             tambahkategoriform1.ShowDialog();
             kode_barangText.Text = tambahkategoriform1.kodeBarang;
+            tambahkategoriform1.Dispose();
             cari();
         }
 
@@ -292,8 +296,15 @@ namespace SoftwareApotek.Forms.Barang
             Class.BarangClass barangClass = new Class.BarangClass();
 
             mdl = barangClass.cariBarang(kode);
+            // An item made inactive after the list was filled is no longer found.
+            if (mdl == null)
+            {
+                return;
+            }
             kode_barangText.Text = mdl.kode_barang;
             namaBarangText.Text = mdl.nama_barang;
+            barcodeText.Text = mdl.barcode;
+            dateTimePicker1.Value = mdl.tgl_expired < dateTimePicker1.MinDate ? dateTimePicker1.MaxDate : mdl.tgl_expired;
             satuanText.Text = mdl.satuan;
             supplierTxt.Text = mdl.kd_supplier;
             hargaBeliTerakhirDec.DecimalValue = mdl.harga_beli_terakhir;
@@ -302,6 +313,8 @@ namespace SoftwareApotek.Forms.Barang
             harga2_dec.DecimalValue = mdl.harga_2;
             harga3_dec.DecimalValue = mdl.harga_3;
             harga4_dec.DecimalValue = mdl.harga_4;
+            minStokInt.IntegerValue = mdl.min_stok;
+            lokasi.Text = mdl.lokasi;
             // Only "Y" checks the box, and any other value leaves it unchecked.
             chkAktif.Checked = mdl.is_aktif == "Y" ? true : false;
         }

@@ -189,6 +189,9 @@ namespace SoftwareApotek.Forms.PenjualanResep
             }
 
             totalSubtotalDec.DecimalValue = _total;
+            // A chosen surcharge percentage follows the subtotal as items come and go.
+            if (comboTambahan.SelectedIndex > 0)
+                tambahanRp.DecimalValue = (decimal)(double.Parse(comboTambahan.Text, new System.Globalization.CultureInfo("id-ID")) / 100) * _total;
             // Total is subtotal plus surcharge plus prescription fee, e.g. 200000 + 15000 + 5000 =
             // 220000.
             totalResep.DecimalValue = _total + tambahanRp.DecimalValue + uangResepDec.DecimalValue;
@@ -261,15 +264,16 @@ namespace SoftwareApotek.Forms.PenjualanResep
             satuanLabel.Text = dgBeli[c_satuan.Index, _Baris].Value.ToString();
             hargaResepDec.DecimalValue = Convert.ToDecimal(dgBeli[c_harga_resep.Index, _Baris].Value);
             jumlhDbl.DoubleValue = Convert.ToDouble(dgBeli[c_qty.Index, _Baris].Value);
+            hargaPokokDec.DecimalValue = Convert.ToDecimal(dgBeli[c_harga_beli.Index, _Baris].Value);
             dgBeli.Rows.RemoveAt(_Baris);
+            HitungTotal();
             kodeBrgTxt.Focus();
         }
 
         private void comboTambahan_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The surcharge is stored as an amount taken from the subtotal at selection time;
-            // HitungTotal later adds that stored amount and does not recompute it from the
-            // percentage.
+            // The surcharge is stored as an amount taken from the subtotal; HitungTotal takes it
+            // again from the percentage whenever the items change.
             if (comboTambahan.SelectedIndex > 0)
             {
                 System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("id-ID");

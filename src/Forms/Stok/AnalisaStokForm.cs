@@ -55,6 +55,8 @@ namespace SoftwareApotek.Forms.Stok
         private BindingSource analisaStokBindingSource;
         private SfButton sfButton2;
         private SfButton expiredBtn;
+        /// <summary>Counts the loads started, so that an earlier one finishing late is dropped.</summary>
+        int muatTerakhir;
         private System.ComponentModel.IContainer components = null;
         public AnalisaStokForm()
         {
@@ -79,13 +81,15 @@ namespace SoftwareApotek.Forms.Stok
         /// Loads the stock analysis for a name, category and minimum purchase price filter. The
         /// query runs on a pool thread and the await returns to the UI thread before the grid is
         /// bound. Each caller passes only some filters and leaves the others at their defaults, so
-        /// filters never combine.
+        /// filters never combine. Only the load started last fills the grid.
         /// </summary>
         private async Task GetAnalisa(string nama = "", string kategori = "", decimal harga = 0)
         {
             var barang = new BarangClass();
             var t = new DataTable();
+            int muat = ++muatTerakhir;
             t = await Task.Run(() => { var hasil = barang.GetAnalisaStok(nama, kategori, harga); return hasil.Result; });
+            if (muat != muatTerakhir) return;
             dgBarang.DataSource = t;
         }
         /// <summary>
@@ -169,7 +173,7 @@ namespace SoftwareApotek.Forms.Stok
 
         /// <summary>
         /// Clearing the search text also raises its TextChanged handler, so a second unfiltered
-        /// load runs alongside the category load; whichever finishes last fills the grid.
+        /// load starts first; the category load, started last, fills the grid.
         /// </summary>
         private async void kategoriCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -180,7 +184,7 @@ namespace SoftwareApotek.Forms.Stok
 
         /// <summary>
         /// Fires on every keystroke in the price box and resets the name search, which itself
-        /// starts another load.
+        /// starts another load; the price load, started last, fills the grid.
         /// </summary>
         private async void hargaBeliDec_TextChanged(object sender, EventArgs e)
         {
@@ -311,10 +315,11 @@ namespace SoftwareApotek.Forms.Stok
         }
 
         /// <summary>
-        /// Uses the row of the current cell; throws if no cell is current.
+        /// Uses the row of the current cell; an empty grid has none, and nothing opens.
         /// </summary>
         private void kartuStokBtn_Click(object sender, EventArgs e)
         {
+            if (dgBarang.CurrentCell == null) return;
             var rpt = new RptKartuStokForm();
             rpt.kodeBarang = dgBarang[c_kode_barang.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
             rpt.namaBarang= dgBarang[c_namabarang.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
@@ -337,7 +342,7 @@ namespace SoftwareApotek.Forms.Stok
         private async void dgBarang_KeyDown(object sender, KeyEventArgs e)
         {
             if (VarGlobal.Divisi.ToUpper() != "OWNER") return;
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && dgBarang.CurrentCell != null)
             {
                 DialogResult dr;
                 dr = MessageBox.Show("Delete Data Barang", "Konfirmasi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -362,9 +367,11 @@ namespace SoftwareApotek.Forms.Stok
                     }
                     // Reloading replaces the DataSource, so the cursor is put back at the old row
                     // and column index; after a successful delete that index now points at the
-                    // next item, and it throws if the deleted row was the last one.
+                    // next item, and when the deleted row was the last one the cursor stays where
+                    // the reload put it.
                     await GetAnalisa(cariBrgTxt.Text);
-                    this.dgBarang.CurrentCell = dgBarang[col, row];
+                    if (row < dgBarang.RowCount)
+                        this.dgBarang.CurrentCell = dgBarang[col, row];
                 }
             }
         }
@@ -388,12 +395,12 @@ namespace SoftwareApotek.Forms.Stok
                     var row = dgBarang.CurrentCell.RowIndex;
                     var col = dgBarang.CurrentCell.ColumnIndex;
                     // Reads the row of the current cell, not e.RowIndex, so the values come from
-                    // wherever the cursor sits when the event fires. Convert.ToDecimal turns a
-                    // DBNull cell into 0, so an empty price column is saved as zero.
-                    var h1 = Convert.ToDecimal(dgBarang[ch1.Index, row].Value);
-                    var h2 = Convert.ToDecimal(dgBarang[ch2.Index, row].Value);
-                    var h3 = Convert.ToDecimal(dgBarang[ch3.Index, row].Value);
-                    var h4 = Convert.ToDecimal(dgBarang[ch4.Index, row].Value);
+                    // wherever the cursor sits when the event fires. An empty (DBNull) price cell
+                    // is saved as zero.
+                    var h1 = dgBarang[ch1.Index, row].Value is DBNull ? 0 : Convert.ToDecimal(dgBarang[ch1.Index, row].Value);
+                    var h2 = dgBarang[ch2.Index, row].Value is DBNull ? 0 : Convert.ToDecimal(dgBarang[ch2.Index, row].Value);
+                    var h3 = dgBarang[ch3.Index, row].Value is DBNull ? 0 : Convert.ToDecimal(dgBarang[ch3.Index, row].Value);
+                    var h4 = dgBarang[ch4.Index, row].Value is DBNull ? 0 : Convert.ToDecimal(dgBarang[ch4.Index, row].Value);
 
                     using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
                     {
@@ -424,7 +431,8 @@ namespace SoftwareApotek.Forms.Stok
         private void sfButton1_Click_1(object sender, EventArgs e)
         {
             // Same as the shop stock card but with location "gd" instead of "Gudang" used by the
-            // adjustment dialog. Throws if no cell is current.
+            // adjustment dialog. Nothing opens if no cell is current.
+            if (dgBarang.CurrentCell == null) return;
             var rpt = new RptKartuStokForm();
             rpt.kodeBarang = dgBarang[c_kode_barang.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();
             rpt.namaBarang = dgBarang[c_namabarang.Index, dgBarang.CurrentCell.RowIndex].Value.ToString();

@@ -69,7 +69,8 @@ namespace SoftwareApotek.Forms.Utility
 
         private void sfButton1_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
             FileTxt.Text = openFileDialog1.FileName;
             LoadXls(FileTxt.Text);
             sfButton2.Enabled = true;
@@ -84,6 +85,9 @@ namespace SoftwareApotek.Forms.Utility
                 Syncfusion.XlsIO.IWorkbook workbook = application.Workbooks.Open(file, Syncfusion.XlsIO.ExcelOpenType.Automatic);
 
                 Syncfusion.XlsIO.IWorksheet sheet = workbook.Worksheets[0];
+                // A file loaded again replaces the rows and codes of the one before.
+                dgExcel.Rows.Clear();
+                listBox1.Items.Clear();
                 // Data starts on sheet row 3: R begins at 2 and is incremented before the first
                 // read, so rows 1 and 2 are treated as headers.
                 int R = 2;
@@ -97,9 +101,8 @@ namespace SoftwareApotek.Forms.Utility
                     string nama = sheet[R, 2].Value;
                     double stokawal = sheet[R, 3].Number;
                     string unit = sheet[R, 4].Value;
-                    // A purchase price whose displayed text is "NaN" is stored as 0; any other
-                    // text is read as a number.
-                    double hpp = sheet[R, 5].DisplayText != "NaN" ? sheet[R, 5].Number : 0;
+                    // A purchase price cell that holds no number (empty or text) is stored as 0.
+                    double hpp = !double.IsNaN(sheet[R, 5].Number) ? sheet[R, 5].Number : 0;
                     // Empty price or margin cells become 0; non-empty text goes through Convert,
                     // so non-numeric text throws and stops the load.
                     decimal h1 = sheet[R, 6].DisplayText != "" ? Convert.ToDecimal(sheet[R, 6].DisplayText) : Convert.ToDecimal(0);
@@ -148,9 +151,16 @@ namespace SoftwareApotek.Forms.Utility
             if (MessageBox.Show("Impor data ke database", "konfirmasi", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.sfButton2.Enabled = false;
-                // The import runs off the UI thread, but imporDbAsync reads dgExcel cells and
-                // shows a message box from that worker thread.
-                await Task.Run(() => imporDbAsync());
+                // imporDbAsync reads dgExcel cells and shows its message on the UI thread; only
+                // the database work runs off it. A failed import is shown and saves nothing.
+                try
+                {
+                    await imporDbAsync();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Data Gagal Di Impor " + ex.Message);
+                }
                 this.sfButton2.Enabled = true;
             }
         }
