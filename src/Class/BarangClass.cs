@@ -101,14 +101,14 @@ namespace SoftwareApotek.Class
             where LEFT(kode_barang,1)=@kode";
             // Max on a string column compares text, which gives the numeric order here only
             // because every code of this form has the same width.
-            var count = con.ExecuteScalar<string>(sql, new { kode = huruf }, tr);
+            var kodeMax = con.ExecuteScalar<string>(sql, new { kode = huruf }, tr);
             int No;
-            if (!string.IsNullOrEmpty(count))
+            if (!string.IsNullOrEmpty(kodeMax))
             {
 
                 // This assumes the stored max code ends in five digits. A shorter code or a
                 // non-digit tail throws here.
-                string newNo = count.Substring(count.Length - 5, 5); ;
+                string newNo = kodeMax.Substring(kodeMax.Length - 5, 5);
                 No = int.Parse(newNo) + 1;
             }
             else

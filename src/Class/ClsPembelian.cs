@@ -94,10 +94,10 @@ namespace SoftwareApotek.Class
             //hapus pembelian
             con.Execute("DELETE FROM tb_beli WHERE no_faktur=@no_faktur", new { no_faktur = no_faktur });
             //hapus Jurnal
-            string sql_jurnal2 = "DELETE FROM tb_jurnal WHERE no_referensi=@no_referensi and transaksi=@transaksi";
+            string sql_jurnal = "DELETE FROM tb_jurnal WHERE no_referensi=@no_referensi and transaksi=@transaksi";
             // Only the "pembelian" journal entries for this invoice are removed. Other entries
             // that share the reference are kept.
-            con.Execute(sql_jurnal2,new {
+            con.Execute(sql_jurnal,new {
                 no_referensi=no_faktur,
                 transaksi= "pembelian"
             });

@@ -304,7 +304,7 @@ namespace SoftwareApotek.Class
 
         }
 
-        public DataTable GetDataJualResepDataTable(string no_nota)
+        public DataTable GetDataJualResepDataTable(string no_resep)
         {
             DataTable dt_cart = new DataTable();
             using (MySqlConnection conn = new MySqlConnection(VarGlobal.Constring))
@@ -320,8 +320,7 @@ namespace SoftwareApotek.Class
                     Connection = conn,
                     CommandText = sql_resep
                 };
-                // The parameter is named no_nota but is compared against tb_resep.no_resep.
-                sqlCommand.Parameters.AddWithValue("@no_resep", no_nota ?? "");
+                sqlCommand.Parameters.AddWithValue("@no_resep", no_resep ?? "");
                 var mySqlData = new MySqlDataAdapter(sqlCommand);
 
                 mySqlData.Fill(dt_cart);

@@ -200,7 +200,7 @@ namespace SoftwareApotek.Class
 
         StokClass stokClass = new();
         BarangClass barangClass = new();
-        public DataTable GetDataPakailDataTable(DateTime awal, DateTime akhir, int status)
+        public DataTable GetDataPakaiDataTable(DateTime awal, DateTime akhir, int status)
         {
             string filtertampil = "";
             if (status < 3)
@@ -248,7 +248,7 @@ namespace SoftwareApotek.Class
         }
 
 
-        public DataTable GetDataJualDetailDataTable(string no_nota)
+        public DataTable GetDataPakaiDetailDataTable(string no_nota)
         {
             DataTable dt = new DataTable();
 

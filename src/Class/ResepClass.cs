@@ -113,7 +113,7 @@ namespace SoftwareApotek.Class
             con.Execute("DELETE FROM tb_resep_detail WHERE no_resep=@no_resep", new { no_resep });
         }
 
-        public tb_resep CariResep2(string no_resep)
+        public tb_resep CariResep(string no_resep)
         {
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {

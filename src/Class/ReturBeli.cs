@@ -52,7 +52,7 @@ namespace SoftwareApotek.Class
         public string Pesan { get; set; }
         public bool Sukses { get; set; }
 
-        public void Insert(tb_retur_beli tb_Jual, MySqlConnection con)
+        public void Insert(tb_retur_beli tb_ReturBeli, MySqlConnection con)
         {
 
 
@@ -71,10 +71,10 @@ namespace SoftwareApotek.Class
             "status_nota=@status_nota";
 
             con.Execute(sql,
-                tb_Jual
+                tb_ReturBeli
                 );
 
-            if (tb_Jual.detail != null)
+            if (tb_ReturBeli.detail != null)
             {
                 string sqlDetail = "INSERT INTO tb_retur_beli_detail SET " +
 
@@ -85,7 +85,7 @@ namespace SoftwareApotek.Class
             "satuan=@satuan," +
             "subtotal=@subtotal";
 
-                con.Execute(sqlDetail, tb_Jual.detail);
+                con.Execute(sqlDetail, tb_ReturBeli.detail);
 
 
 
@@ -94,7 +94,7 @@ namespace SoftwareApotek.Class
                 List<tb_kartu_stok> list = new List<tb_kartu_stok>();
 
                 List<string> noresep = new List<string>();
-                foreach (tb_jual_detail detail in tb_Jual.detail)
+                foreach (tb_jual_detail detail in tb_ReturBeli.detail)
                 {
 
                     if (string.IsNullOrEmpty(detail.no_resep))
@@ -167,7 +167,7 @@ namespace SoftwareApotek.Class
 
         StokClass stokClass = new();
         BarangClass barangClass = new();
-        public DataTable GetDataJualDataTable(DateTime awal, DateTime akhir, int status)
+        public DataTable GetDataReturDataTable(DateTime awal, DateTime akhir, int status)
         {
             string filtertampil = "";
             if (status < 3)
@@ -215,7 +215,7 @@ namespace SoftwareApotek.Class
         }
 
 
-        public DataTable GetDataJualDetailDataTable(string no_nota)
+        public DataTable GetDataReturDetailDataTable(string no_nota)
         {
             DataTable dt = new DataTable();
 

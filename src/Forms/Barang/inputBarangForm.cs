@@ -142,10 +142,10 @@ namespace SoftwareApotek.Forms.Barang
         /// </summary>
         private void tampilBtn_Click(object sender, EventArgs e)
         {
-            tampilbarang tambahkategoriform1 = new tampilbarang();
-            tambahkategoriform1.ShowDialog();
-            kode_barangText.Text = tambahkategoriform1.kodeBarang;
-            tambahkategoriform1.Dispose();
+            tampilbarang tampilForm = new tampilbarang();
+            tampilForm.ShowDialog();
+            kode_barangText.Text = tampilForm.kodeBarang;
+            tampilForm.Dispose();
             cari();
         }
 
@@ -249,8 +249,8 @@ namespace SoftwareApotek.Forms.Barang
             Class.BarangClass barangClass = new Class.BarangClass();
             List<Class.BarangModel> barangModel = new List<Class.BarangModel>();
             
-            // The meaning of the second argument of GetBarangLimit is not shown, and
-            // textBoxExt1_TextChanged passes true.
+            // false matches only the first letter of the name; textBoxExt1_TextChanged passes
+            // true to match the whole text as a name prefix.
             barangModel = barangClass.GetBarangLimit(namaBarangText.Text, false);
 
             dataGridView1.Rows.Clear();

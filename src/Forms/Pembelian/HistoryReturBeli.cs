@@ -45,13 +45,13 @@ namespace SoftwareApotek.Forms.Pembelian
         private void tampilBtn_Click(object sender, EventArgs e)
         {
             dgDetail.DataSource = null;
-            dgRetur.DataSource = returBeliClass.GetDataJualDataTable(tglAwal.Value, tglAkhir.Value, 3);
+            dgRetur.DataSource = returBeliClass.GetDataReturDataTable(tglAwal.Value, tglAkhir.Value, 3);
         }
 
         private void dgRetur_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            dgDetail.DataSource = returBeliClass.GetDataJualDetailDataTable(dgRetur["no_nota", e.RowIndex].Value.ToString());
+            dgDetail.DataSource = returBeliClass.GetDataReturDetailDataTable(dgRetur["no_nota", e.RowIndex].Value.ToString());
         }
 
         private void tutupBtn_Click(object sender, EventArgs e)

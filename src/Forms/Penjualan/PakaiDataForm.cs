@@ -16,12 +16,12 @@ namespace SoftwareApotek.Forms
 
         protected override DataTable Data(DateTime awal, DateTime akhir)
         {
-            return new PakaiClass().GetDataPakailDataTable(awal, akhir, 3);
+            return new PakaiClass().GetDataPakaiDataTable(awal, akhir, 3);
         }
 
         protected override DataTable Detail(string no)
         {
-            return new PakaiClass().GetDataJualDetailDataTable(no);
+            return new PakaiClass().GetDataPakaiDetailDataTable(no);
         }
 
         private void InitializeComponent()

@@ -193,7 +193,7 @@ namespace SoftwareApotek.Forms
             frm.ShowDialog();
             if (string.IsNullOrEmpty(frm.no_resep))
                 return;
-            tb_resep resep = new ResepClass().CariResep2(frm.no_resep);
+            tb_resep resep = new ResepClass().CariResep(frm.no_resep);
             TambahBaris(null, "RESEP", 1, resep.total, "", 0, resep.no_resep);
         }
 

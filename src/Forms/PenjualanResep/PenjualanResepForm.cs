@@ -398,7 +398,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
 
 
                 tb_resep _getResep = new tb_resep();
-                _getResep = resepClass.CariResep2(noResep.Text);
+                _getResep = resepClass.CariResep(noResep.Text);
                 namaCustomerTxt.Text = _getResep.nama_konsumen;
                 alamatTxt.Text = _getResep.alamat;
                 // The stored surcharge amount is restored as is; the percentage combo is left

@@ -359,9 +359,9 @@ namespace SoftwareApotek.Forms.Stok
                             // below, so the row stays visible when the database refused it.
                             con.Execute("delete from barang where kode_barang=@kode", new { kode });
                         }
-                        catch (MySqlException Exception)
+                        catch (MySqlException ex)
                         {
-                            MessageBox.Show("Barang Tidak Dapat DiHapus" + Exception.Message);
+                            MessageBox.Show("Barang Tidak Dapat DiHapus" + ex.Message);
                         }
 
                     }
@@ -413,9 +413,9 @@ namespace SoftwareApotek.Forms.Stok
                             con.Execute("update barang set harga_1=@h1,harga_2=@h2, harga_3=@h3,harga_4=@h4 where kode_barang=@id", new { h1, h2, h3, h4, id });
                             MessageBox.Show("Harga Telah Updated!");
                         }
-                        catch (MySqlException Exception)
+                        catch (MySqlException ex)
                         {
-                            MessageBox.Show("update barang  gagal " + Exception.Message);
+                            MessageBox.Show("update barang  gagal " + ex.Message);
                         }
                     }
                 }
@@ -450,10 +450,10 @@ namespace SoftwareApotek.Forms.Stok
         /// </summary>
         private void sfButton2_Click(object sender, EventArgs e)
         {
-            List<BarangModel> database = new List<BarangModel>();
+            List<BarangModel> barangs = new List<BarangModel>();
             var Conn = new MySqlConnection(VarGlobal.Constring);
-            database = Conn.Query<BarangModel>("select * from barang").ToList();
-            foreach (var item in database)
+            barangs = Conn.Query<BarangModel>("select * from barang").ToList();
+            foreach (var item in barangs)
             {
                 //INPUT STOK LAMA
                 Conn.Execute("insert into tb_kartu_stok set masuk=@stok,kode_barang=@kode,no_nota='Awal',transaksi='Awal',harga_beli=@hargabeli,keluar=0", new

@@ -90,18 +90,18 @@ namespace SoftwareApotek.Class
             }
         }
 
-        public tb_operator login(string nama, string password)
+        public tb_operator login(string noKaryawan, string password)
         {
             string sqlCount = "Select count(*) from tb_operator where no_karyawan=@no_karyawan and password=md5(@pass) AND hapus='N'";
 
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
-                int jml = konek.ExecuteScalar<int>(sqlCount, new { no_karyawan = nama, pass = password });
+                int jml = konek.ExecuteScalar<int>(sqlCount, new { no_karyawan = noKaryawan, pass = password });
 
 
                 if (jml > 0)
                 {
-                    tb_operator hasil = konek.QueryFirst<tb_operator>("select * from tb_operator where no_karyawan=@no_karyawan and password=md5(@pass) AND hapus='N'", new { no_karyawan = nama, pass = password });
+                    tb_operator hasil = konek.QueryFirst<tb_operator>("select * from tb_operator where no_karyawan=@no_karyawan and password=md5(@pass) AND hapus='N'", new { no_karyawan = noKaryawan, pass = password });
                     return hasil;
                 }
 
@@ -111,13 +111,13 @@ namespace SoftwareApotek.Class
 
         }
 
-        public void Hapus(string integerValue)
+        public void Hapus(string noKaryawan)
         {
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
                 try
                 {
-                    konek.Execute("update tb_operator SET hapus='Y' WHERE no_karyawan=@no",new {no= integerValue});
+                    konek.Execute("update tb_operator SET hapus='Y' WHERE no_karyawan=@no",new {no= noKaryawan});
                     Pesan = "Data Karyawan Berhasil Di Hapus";
                 }
                 catch (MySqlException ex)
@@ -127,9 +127,9 @@ namespace SoftwareApotek.Class
             }
         }
 
-        public void ResetPassword(string integerValue)
+        public void ResetPassword(string noKaryawan)
         {
-            UpdatePassword(integerValue.ToString(), "12345");
+            UpdatePassword(noKaryawan, "12345");
         }
     }
 }
