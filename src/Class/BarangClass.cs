@@ -125,14 +125,12 @@ namespace SoftwareApotek.Class
         }
         public BarangModel cariBarang(string cari)
         {
-            BarangModel barang = new BarangModel();
             // This returns null rather than throwing when nothing matches. Inactive products are
             // excluded.
             string sql = "select * from barang where (kode_barang=@kode or barcode=@barcode) and is_aktif='Y'";
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
-               barang= con.QueryFirstOrDefault<BarangModel>(sql, new { kode = cari, barcode = cari });
-                return barang;
+                return con.QueryFirstOrDefault<BarangModel>(sql, new { kode = cari, barcode = cari });
             }
         }
         int CariKode(string kodeBarang, MySqlConnection conn, MySqlTransaction tr)
@@ -300,18 +298,14 @@ namespace SoftwareApotek.Class
 
         public decimal HargaPokok(string kode, MySqlConnection con)
         {
-            decimal hargaPokok = 0;
-            decimal qty = 0;
-
-            decimal total = 0;
-            total = con.ExecuteScalar<decimal>("select sum(harga_beli) from tb_kartu_stok where kode_barang=@kode", new { kode = kode });
-            qty = con.ExecuteScalar<decimal>("select sum(masuk) from tb_kartu_stok where kode_barang=@kode", new { kode = kode });
+            decimal total = con.ExecuteScalar<decimal>("select sum(harga_beli) from tb_kartu_stok where kode_barang=@kode", new { kode = kode });
+            decimal qty = con.ExecuteScalar<decimal>("select sum(masuk) from tb_kartu_stok where kode_barang=@kode", new { kode = kode });
             // The weighted average is computed only when both the purchase total and the quantity
             // are positive, which avoids dividing by zero. For example, 10 units at 1,000 and 30
             // at 2,000 give 70,000 / 40 = 1,750.
             if (total > 0 & qty > 0)
             {
-                hargaPokok = con.QueryFirstOrDefault<decimal>("select sum(harga_beli*masuk)/sum(masuk) from tb_kartu_stok where kode_barang=@kode", new { kode = kode });
+                decimal hargaPokok = con.QueryFirstOrDefault<decimal>("select sum(harga_beli*masuk)/sum(masuk) from tb_kartu_stok where kode_barang=@kode", new { kode = kode });
                 return hargaPokok;
             }
             else
@@ -490,8 +484,7 @@ namespace SoftwareApotek.Class
             // Batches are used oldest first, by id, and only those with a remaining quantity
             // (sisa) are read.
             string sql = "select id,kode_barang,harga_beli,qty_masuk,qty_keluar,sisa from barang_fifo  where kode_barang=@kode and sisa >0 order by id";
-            List<barang_fifo> data = new List<barang_fifo>();
-            data = con.Query<barang_fifo>(sql, new { kode = kodbrg }).ToList();
+            List<barang_fifo> data = con.Query<barang_fifo>(sql, new { kode = kodbrg }).ToList();
             double total = 0;
             int x = 0;
             double MyQty = qty;
@@ -546,8 +539,7 @@ namespace SoftwareApotek.Class
             string Folder = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             string printerSetting = System.IO.File.ReadAllText(Folder + "/printer.txt");
             var Printer = new ESC_POS_USB_NET.Printer.Printer(printerSetting, "IBM860");
-            Usaha usaha = new Usaha();
-            usaha = GetProfil();
+            Usaha usaha = GetProfil();
             // The cash drawer opens before any text prints, on every receipt.
             Printer.OpenDrawer();
             Printer.InitializePrint();
@@ -633,25 +625,21 @@ namespace SoftwareApotek.Class
         {
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
-                Usaha usaha = new Usaha();
-                usaha = con.QueryFirst<Usaha>("Select * From usaha Limit 1");
-                return usaha;
+                return con.QueryFirst<Usaha>("Select * From usaha Limit 1");
             }
         }
         public void LoadCetak(string no_nota)
         {
-            tb_jual penjualan = new tb_jual();
-            List<tb_jual_detail> detail = new List<tb_jual_detail>();
             using(MySqlConnection con =new MySqlConnection(VarGlobal.Constring))
             {
                 string sql = $" SELECT tb_jual.no_nota,tb_konsumen.nama nama_konsumen,tb_jual.tgl_nota,tb_jual.total_subtotal,tb_jual.total_diskon,tb_jual.grand_total,tb_jual.pembulatan,tb_jual.bayar FROM tb_jual " +
                     $" INNER JOIN tb_konsumen ON tb_jual.kode_konsumen = tb_konsumen.kode "+
                     $" WHERE tb_jual.no_nota=@no_nota";
-                penjualan=con.QueryFirst<tb_jual>(sql,new {no_nota=no_nota});
+                tb_jual penjualan=con.QueryFirst<tb_jual>(sql,new {no_nota=no_nota});
                 // The right join keeps detail rows with no matching product, such as prescription
                 // lines. Their name comes back null and prints as "RESEP".
                 string sqlDetail = $"SELECT tb_jual_detail.no_nota,tb_jual_detail.no_resep,barang.nama_barang,tb_jual_detail.jumlah,tb_jual_detail.harga,tb_jual_detail.satuan,tb_jual_detail.subtotal FROM barang RIGHT JOIN tb_jual_detail ON tb_jual_detail.kode_barang = barang.kode_barang WHERE no_nota=@no_nota";
-                detail = con.Query<tb_jual_detail>(sqlDetail,new { no_nota=no_nota}).ToList();
+                List<tb_jual_detail> detail = con.Query<tb_jual_detail>(sqlDetail,new { no_nota=no_nota}).ToList();
                 Cetak(penjualan,detail,10000);
             }
         }

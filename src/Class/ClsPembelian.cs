@@ -66,8 +66,7 @@ namespace SoftwareApotek.Class
             // The details must be read before they are deleted further down, because the
             // quantities to subtract come only from these rows.
             string sql_selectHp = "select * from tb_beli_detail WHERE no_faktur=@no_faktur";
-            List<tb_beli_detail> dtHp = new List<tb_beli_detail>();
-            dtHp = con.Query<tb_beli_detail>(sql_selectHp, new
+            List<tb_beli_detail> dtHp = con.Query<tb_beli_detail>(sql_selectHp, new
             {
                 no_faktur=no_faktur
             }).ToList();
@@ -276,10 +275,9 @@ namespace SoftwareApotek.Class
                      + "tb_supplier ON tb_beli.kode_supplier = tb_supplier.kode_supplier WHERE no_faktur=@nofaktur";
             using (MySqlConnection con = new MySqlConnection(VarGlobal.Constring))
             {
-                tb_beli tb_Beli = new tb_beli();
                 // Dapper opens and closes this connection by itself, because it is never opened
                 // explicitly.
-                tb_Beli = con.QueryFirstOrDefault<tb_beli>(sql, new { nofaktur = noFaktur });
+                tb_beli tb_Beli = con.QueryFirstOrDefault<tb_beli>(sql, new { nofaktur = noFaktur });
                 if (tb_Beli == null)
                     return null;
                 

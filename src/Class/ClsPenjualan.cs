@@ -43,9 +43,7 @@ namespace SoftwareApotek.Class
         {
             get
             {
-                decimal result = default(decimal);
-                result = harga_pokok*(decimal)jumlah;
-                return result;
+                return harga_pokok*(decimal)jumlah;
             }
             set { }
         }
@@ -57,9 +55,7 @@ namespace SoftwareApotek.Class
         {
             get
             {
-                decimal result = default(decimal);
-                result = subtotal-subtotal_pokok;
-                return result;
+                return subtotal-subtotal_pokok;
             }
             set { }
         }
@@ -91,8 +87,6 @@ namespace SoftwareApotek.Class
 
                 DateTime tgl_kartu_stok = DateTime.Now;
 
-                List<string> kodeHp = new List<string>();
-                BarangFifo barangFifo=new BarangFifo();
                 foreach (var i in tb_Jual.detail)
                 {
                     if (!string.IsNullOrEmpty(i.no_resep))
@@ -141,94 +135,92 @@ namespace SoftwareApotek.Class
         /// </summary>
         public string NoNota(MySqlConnection con)
         {
+            string result = string.Empty;
+            string dateTimeToday = DateTime.Now.ToString("yyyy-MM-dd");
+            string prefix = dateTimeToday + "-";
+            // Tracks whether this method opened the connection, so that only a connection it
+            // opened is closed and the caller's connection stays open.
+            bool openedConnection = false;
+
+            try
             {
-                string result = string.Empty;
-                string dateTimeToday = DateTime.Now.ToString("yyyy-MM-dd");
-                string prefix = dateTimeToday + "-";
-                // Tracks whether this method opened the connection, so that only a connection it
-                // opened is closed and the caller's connection stays open.
-                bool openedConnection = false;
-
-                try
+                if (con == null)
                 {
-                    if (con == null)
-                    {
-                        con = new MySqlConnection(VarGlobal.Constring);
-                        openedConnection = true;
-                    }
-                    if (con.State != ConnectionState.Open)
-                    {
-                        con.Open();
-                        openedConnection = true;
-                    }
-                    // Cari nomor nota terakhir untuk hari ini
-                    string sql = "SELECT no_nota FROM tb_jual WHERE no_nota LIKE @prefix ORDER BY no_nota DESC LIMIT 1";
-                    using (var cmd = new MySqlCommand(sql, con))
-                    {
-                        // parameter dengan pola like
-                        cmd.Parameters.AddWithValue("@prefix", prefix + "%");
+                    con = new MySqlConnection(VarGlobal.Constring);
+                    openedConnection = true;
+                }
+                if (con.State != ConnectionState.Open)
+                {
+                    con.Open();
+                    openedConnection = true;
+                }
+                // Cari nomor nota terakhir untuk hari ini
+                string sql = "SELECT no_nota FROM tb_jual WHERE no_nota LIKE @prefix ORDER BY no_nota DESC LIMIT 1";
+                using (var cmd = new MySqlCommand(sql, con))
+                {
+                    // parameter dengan pola like
+                    cmd.Parameters.AddWithValue("@prefix", prefix + "%");
 
-                        object scalar = cmd.ExecuteScalar();
-                        int lastIncrement = 0;
+                    object scalar = cmd.ExecuteScalar();
+                    int lastIncrement = 0;
 
-                        if (scalar != null && scalar != DBNull.Value)
+                    if (scalar != null && scalar != DBNull.Value)
+                    {
+                        string lastNota = scalar.ToString();
+
+                        // ambil bagian nomor setelah '-' terakhir
+                        try
                         {
-                            string lastNota = scalar.ToString();
-
-                            // ambil bagian nomor setelah '-' terakhir
-                            try
+                            string[] parts = lastNota.Split('-');
+                            // Split always returns at least one element, so the else branch
+                            // never runs.
+                            if (parts.Length > 0)
                             {
-                                string[] parts = lastNota.Split('-');
-                                // Split always returns at least one element, so the else branch
-                                // never runs.
-                                if (parts.Length > 0)
-                                {
-                                    // last part adalah increment
-                                    string lastPart = parts[parts.Length - 1];
-                                    // A suffix that fails to parse leaves lastIncrement at 0, so
-                                    // the next number is 0001.
-                                    int.TryParse(lastPart, out lastIncrement);
-                                }
-                                else
-                                {
-                                    // fallback: ambil 4 digit terakhir
-                                    if (lastNota.Length >= 4)
-                                    {
-                                        string last4 = lastNota.Substring(lastNota.Length - 4);
-                                        int.TryParse(last4, out lastIncrement);
-                                    }
-                                }
+                                // last part adalah increment
+                                string lastPart = parts[parts.Length - 1];
+                                // A suffix that fails to parse leaves lastIncrement at 0, so
+                                // the next number is 0001.
+                                int.TryParse(lastPart, out lastIncrement);
                             }
-                            catch
+                            else
                             {
-                                lastIncrement = 0;
+                                // fallback: ambil 4 digit terakhir
+                                if (lastNota.Length >= 4)
+                                {
+                                    string last4 = lastNota.Substring(lastNota.Length - 4);
+                                    int.TryParse(last4, out lastIncrement);
+                                }
                             }
                         }
-
-                        int newIncrement = lastIncrement + 1;
-                        result = prefix + newIncrement.ToString("D4"); // format 4 digit
+                        catch
+                        {
+                            lastIncrement = 0;
+                        }
                     }
 
-                    Sukses = true;
-                    Pesan = string.Empty;
-                }
-                catch (Exception ex)
-                {
-                    Sukses = false;
-                    Pesan = ex.Message;
-                    // On failure an empty string is returned, and Sukses and Pesan hold the error.
-                    result = string.Empty;
-                }
-                finally
-                {
-                    if (openedConnection && con != null && con.State == ConnectionState.Open)
-                    {
-                        try { con.Close(); } catch { }
-                    }
+                    int newIncrement = lastIncrement + 1;
+                    result = prefix + newIncrement.ToString("D4"); // format 4 digit
                 }
 
-                return result;
+                Sukses = true;
+                Pesan = string.Empty;
             }
+            catch (Exception ex)
+            {
+                Sukses = false;
+                Pesan = ex.Message;
+                // On failure an empty string is returned, and Sukses and Pesan hold the error.
+                result = string.Empty;
+            }
+            finally
+            {
+                if (openedConnection && con != null && con.State == ConnectionState.Open)
+                {
+                    try { con.Close(); } catch { }
+                }
+            }
+
+            return result;
         }
 
         public DataTable GetDataJualDataTable(DateTime awal, DateTime akhir, int status)

@@ -52,10 +52,7 @@ namespace SoftwareApotek.Class
             {
                 using (var con=new MySqlConnection(VarGlobal.Constring))
                 {
-                    string result = "";
-                    result = con.ExecuteScalar<string>("select satuan from barang where kode_barang=@kode",new { kode=kode_barang});
-
-                    return result;
+                    return con.ExecuteScalar<string>("select satuan from barang where kode_barang=@kode",new { kode=kode_barang});
                 }
             }
             // Setters are empty so mapping can assign to these properties, but every value is
@@ -69,12 +66,9 @@ namespace SoftwareApotek.Class
             {
                 using (var con = new MySqlConnection(VarGlobal.Constring))
                 {
-                    decimal result = default(decimal);
                     // ExecuteScalar<decimal> has to convert the query result. A missing item or a
                     // null price may throw or return 0, depending on Dapper's handling.
-                    result = con.ExecuteScalar<decimal>("select harga_resep from barang where kode_barang=@kode", new { kode=kode_barang });
-
-                    return result;
+                    return con.ExecuteScalar<decimal>("select harga_resep from barang where kode_barang=@kode", new { kode=kode_barang });
                 }
             }
             set { }
@@ -86,12 +80,9 @@ namespace SoftwareApotek.Class
             {
                 using (var con = new MySqlConnection(VarGlobal.Constring))
                 {
-                    decimal result = default(decimal);
                     // Cost comes from harga_beli_terakhir, unlike the sale detail, where
                     // harga_pokok is set by the caller.
-                    result = con.ExecuteScalar<decimal>("select harga_beli_terakhir from barang where kode_barang=@kode", new { kode = kode_barang });
-
-                    return result;
+                    return con.ExecuteScalar<decimal>("select harga_beli_terakhir from barang where kode_barang=@kode", new { kode = kode_barang });
                 }
             }
             set { }
@@ -100,9 +91,7 @@ namespace SoftwareApotek.Class
         {
             get
             {
-                decimal result = default(decimal);
-                result = harga_pokok * (decimal)jumlah;
-                return result;
+                return harga_pokok * (decimal)jumlah;
             }
             set { }
         }
@@ -113,9 +102,7 @@ namespace SoftwareApotek.Class
         {
             get
             {
-                decimal result = default(decimal);
-                result = subtotal - subtotal_pokok;
-                return result;
+                return subtotal - subtotal_pokok;
             }
             set { }
         }

@@ -66,13 +66,10 @@ namespace SoftwareApotek.Class
 
         public List<tb_beli_angsuran> DataAngsuran(string no_faktur)
         {
-            List<tb_beli_angsuran> list = new List<tb_beli_angsuran>();
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
-                list = konek.Query<tb_beli_angsuran>("select * from tb_beli_angsuran where no_faktur=@no_faktur", new { no_faktur = no_faktur }).ToList();
-
+                return konek.Query<tb_beli_angsuran>("select * from tb_beli_angsuran where no_faktur=@no_faktur", new { no_faktur = no_faktur }).ToList();
             }
-            return list;
         }
     }
 }

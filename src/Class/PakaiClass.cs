@@ -49,10 +49,7 @@ namespace SoftwareApotek.Class
         {
             get
             {
-                decimal hasil = 0;
-                hasil = harga_pokok * (decimal)jumlah;
-
-                return hasil;
+                return harga_pokok * (decimal)jumlah;
             }
             set { }
         }
@@ -61,9 +58,7 @@ namespace SoftwareApotek.Class
         {
             get
             {
-                decimal hasil = 0;
-                hasil = subtotal - subtotal_pokok;
-                return hasil;
+                return subtotal - subtotal_pokok;
             }
             set { }
         }
@@ -123,7 +118,6 @@ namespace SoftwareApotek.Class
                 List<tb_kartu_stok> list = new List<tb_kartu_stok>();
 
                 List<string> noresep = new List<string>();
-                BarangFifo barangFifo = new();
                 foreach (tb_pakai_detail detail in tb_pakai.detail)
                 {
 

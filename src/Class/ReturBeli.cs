@@ -56,7 +56,6 @@ namespace SoftwareApotek.Class
         {
 
 
-            List<tb_jurnal> jurnals = new();
             string sql = "INSERT INTO tb_retur_beli SET " +
 
             "no_nota=@no_nota," +
@@ -93,7 +92,6 @@ namespace SoftwareApotek.Class
 
                 List<tb_kartu_stok> list = new List<tb_kartu_stok>();
 
-                List<string> noresep = new List<string>();
                 foreach (tb_jual_detail detail in tb_ReturBeli.detail)
                 {
 

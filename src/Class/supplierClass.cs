@@ -20,12 +20,10 @@ namespace SoftwareApotek.Class {
         
         public string KodeBaru()
         {
-            string kode = "";
             string sql = "Select max(kode) from tb_konsumen where kode<'999'";
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
-                kode = konek.QueryFirstOrDefault<string>(sql);
-                return kode;
+                return konek.QueryFirstOrDefault<string>(sql);
             }
         }
 
@@ -65,12 +63,10 @@ namespace SoftwareApotek.Class {
 
         public string GetHarga(string kode)
         {
-            string harga = "0";
             string sql = "select harga from tb_konsumen where kode=@kode";
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
-               harga = konek.ExecuteScalar<string>(sql, new { kode = kode});
-                return harga;
+                return konek.ExecuteScalar<string>(sql, new { kode = kode});
             }
         }
 
@@ -79,8 +75,7 @@ namespace SoftwareApotek.Class {
             string sql = "Select * from tb_konsumen where hapus='N' AND nama like @cari";
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
-                List<tb_konsumen> dbkonsumen = new();
-                dbkonsumen = konek.Query<tb_konsumen>(sql, new { cari = "%" + cari + "%" }).ToList();
+                List<tb_konsumen> dbkonsumen = konek.Query<tb_konsumen>(sql, new { cari = "%" + cari + "%" }).ToList();
                 return dbkonsumen;
             }
         }
@@ -90,8 +85,7 @@ namespace SoftwareApotek.Class {
             string sql = "Select * from tb_konsumen where kode=@kode";
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
-                tb_konsumen dbkonsumen = new();
-                dbkonsumen = konek.QueryFirstOrDefault<tb_konsumen>(sql, new { kode = kode });
+                tb_konsumen dbkonsumen = konek.QueryFirstOrDefault<tb_konsumen>(sql, new { kode = kode });
                 return dbkonsumen;
             }
         }
@@ -103,8 +97,7 @@ namespace SoftwareApotek.Class {
             string sql = "Select * from tb_supplier where hapus='N'";
             using (MySqlConnection konek = new(VarGlobal.Constring))
             {
-                List<tb_supplier> dbsupplier = new();
-                dbsupplier = konek.Query<tb_supplier>(sql).ToList();
+                List<tb_supplier> dbsupplier = konek.Query<tb_supplier>(sql).ToList();
                 return dbsupplier;
             }
         }

@@ -103,7 +103,7 @@ namespace SoftwareApotek.Forms.Barang
 
                     // Stock, warehouse stock and average cost are always sent as 0. The checkbox
                     // becomes "Y" or "N", and the long minimum stock is cast to int.
-                    Class.BarangModel bmdl = new Class.BarangModel() { kode_barang = kode_barangText.Text, barcode = barcodeText.Text, nama_barang = namaBarangText.Text, satuan = satuanText.Text, harga_beli_terakhir = hargaBeliTerakhirDec.DecimalValue, harga_1 = harga1_dec.DecimalValue, harga_2 = harga2_dec.DecimalValue, harga_3 = harga3_dec.DecimalValue,  harga_4 = harga4_dec.DecimalValue,  min_stok = (int)minStokInt.IntegerValue, is_aktif = chkAktif.Checked == true ? "Y" : "N", lokasi = lokasi.Text, stok = 0, stok_gudang = 0 ,harga_pokok_rata2 = 0, kd_supplier = supplierTxt.Text, tgl_expired = dateTimePicker1.Value };
+                    Class.BarangModel bmdl = new Class.BarangModel() { kode_barang = kode_barangText.Text, barcode = barcodeText.Text, nama_barang = namaBarangText.Text, satuan = satuanText.Text, harga_beli_terakhir = hargaBeliTerakhirDec.DecimalValue, harga_1 = harga1_dec.DecimalValue, harga_2 = harga2_dec.DecimalValue, harga_3 = harga3_dec.DecimalValue,  harga_4 = harga4_dec.DecimalValue,  min_stok = (int)minStokInt.IntegerValue, is_aktif = chkAktif.Checked ? "Y" : "N", lokasi = lokasi.Text, stok = 0, stok_gudang = 0 ,harga_pokok_rata2 = 0, kd_supplier = supplierTxt.Text, tgl_expired = dateTimePicker1.Value };
                     barangClass.Insert(bmdl, conn, tran);
                     tran.Commit();
                     conn.Close();
@@ -247,11 +247,9 @@ namespace SoftwareApotek.Forms.Barang
         private void refreshGrid()
         {
             Class.BarangClass barangClass = new Class.BarangClass();
-            List<Class.BarangModel> barangModel = new List<Class.BarangModel>();
-            
             // false matches only the first letter of the name; textBoxExt1_TextChanged passes
             // true to match the whole text as a name prefix.
-            barangModel = barangClass.GetBarangLimit(namaBarangText.Text, false);
+            List<Class.BarangModel> barangModel = barangClass.GetBarangLimit(namaBarangText.Text, false);
 
             dataGridView1.Rows.Clear();
 
@@ -270,9 +268,7 @@ namespace SoftwareApotek.Forms.Barang
         private void textBoxExt1_TextChanged(object sender, EventArgs e)
         {
             Class.BarangClass barangClass = new Class.BarangClass();
-            List<Class.BarangModel> barangModel = new List<Class.BarangModel>();
-
-            barangModel = barangClass.GetBarangLimit(textBoxExt1.Text, true);
+            List<Class.BarangModel> barangModel = barangClass.GetBarangLimit(textBoxExt1.Text, true);
             
 
             dataGridView1.Rows.Clear();
@@ -292,10 +288,9 @@ namespace SoftwareApotek.Forms.Barang
             }
             // Column 0 is ckode, the item code.
             string kode = dataGridView1[0, e.RowIndex].Value.ToString();
-            Class.BarangModel mdl = new Class.BarangModel();
             Class.BarangClass barangClass = new Class.BarangClass();
 
-            mdl = barangClass.cariBarang(kode);
+            Class.BarangModel mdl = barangClass.cariBarang(kode);
             // An item made inactive after the list was filled is no longer found.
             if (mdl == null)
             {
@@ -316,7 +311,7 @@ namespace SoftwareApotek.Forms.Barang
             minStokInt.IntegerValue = mdl.min_stok;
             lokasi.Text = mdl.lokasi;
             // Only "Y" checks the box, and any other value leaves it unchecked.
-            chkAktif.Checked = mdl.is_aktif == "Y" ? true : false;
+            chkAktif.Checked = mdl.is_aktif == "Y";
         }
     }
 }

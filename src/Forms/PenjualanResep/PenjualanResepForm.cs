@@ -181,8 +181,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
         private void HitungTotal()
         {
 
-            decimal _total;
-            _total = 0;
+            decimal _total = 0;
             for (int i = 0; i < dgBeli.RowCount; i++)
             {
                 _total += (Convert.ToDecimal(dgBeli[c_subtotal.Index, i].Value));
@@ -234,10 +233,9 @@ namespace SoftwareApotek.Forms.PenjualanResep
         private void addItems()
         {
             dgBeli.Rows.Add();
-            int _Baris;
             // AllowUserToAddRows is false, so there is no placeholder row, and the row just added
             // is always the last one.
-            _Baris = dgBeli.RowCount - 1;
+            int _Baris = dgBeli.RowCount - 1;
             dgBeli[c_kodebrg.Index, _Baris].Value = kodeBrgTxt.Text;
             dgBeli[c_namabrg.Index, _Baris].Value = namaBrgTxt.Text;
             dgBeli[c_harga_resep.Index, _Baris].Value = hargaResepDec.DecimalValue;
@@ -255,8 +253,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
             // Double-clicking the header row gives RowIndex -1.
             if (e.RowIndex < 0 || dgBeli.CurrentCell == null)
                 return;
-            int _Baris;
-            _Baris = dgBeli.CurrentCell.RowIndex;
+            int _Baris = dgBeli.CurrentCell.RowIndex;
             // Moves the row back into the entry fields and removes it from the grid. Adding it
             // again appends it at the end.
             kodeBrgTxt.Text = dgBeli[c_kodebrg.Index, _Baris].Value.ToString();
@@ -295,8 +292,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
 
         private void simpanBtn_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult;
-            dialogResult = MessageBox.Show("Apakah Resep Sudah Benar?", "Konfirmasi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dialogResult = MessageBox.Show("Apakah Resep Sudah Benar?", "Konfirmasi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
                 tb_resep _Resep = new tb_resep
@@ -312,7 +308,6 @@ namespace SoftwareApotek.Forms.PenjualanResep
                     uang_resep = uangResepDec.DecimalValue,
                     total = totalResep.DecimalValue
                 };
-                // 1. Inisialisasi detail
                 List<tb_resep_detail> details = new List<tb_resep_detail>();
                 // Every detail row uses the header's recipe number, so header and details stay
                 // linked by no_resep.
@@ -331,7 +326,6 @@ namespace SoftwareApotek.Forms.PenjualanResep
 
                 _Resep.details = details;
 
-                // 2. Cek validasi resep
                 if (resepClass.StatusUpdate(_Resep.no_resep))
                 {
                     resepClass.UpdateResep(_Resep);
@@ -397,8 +391,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
                 noResep.Text = resepDataForm.no_resep;
 
 
-                tb_resep _getResep = new tb_resep();
-                _getResep = resepClass.CariResep(noResep.Text);
+                tb_resep _getResep = resepClass.CariResep(noResep.Text);
                 namaCustomerTxt.Text = _getResep.nama_konsumen;
                 alamatTxt.Text = _getResep.alamat;
                 // The stored surcharge amount is restored as is; the percentage combo is left
@@ -412,8 +405,7 @@ namespace SoftwareApotek.Forms.PenjualanResep
                 foreach (var _res in resepDataForm._Resep_Detail)
                 {
                     dgBeli.Rows.Add();
-                    int _Baris;
-                    _Baris = dgBeli.Rows.Count - 1;
+                    int _Baris = dgBeli.Rows.Count - 1;
                     dgBeli[c_kodebrg.Index, _Baris].Value = _res.kode_barang;
                     dgBeli[c_namabrg.Index, _Baris].Value = _res.nama_barang;
                     dgBeli[c_satuan.Index, _Baris].Value = _res.satuan;
@@ -441,12 +433,10 @@ namespace SoftwareApotek.Forms.PenjualanResep
                 if (e.ColumnIndex == c_qty.Index)
                 {
 
-                    decimal _subtotal;
-                    _subtotal = 0;
                     // Recomputes the row subtotal when the quantity cell changes. Callers that
                     // fill a row must set c_harga_resep before c_qty, or this handler multiplies
                     // by an empty price.
-                    _subtotal = Convert.ToDecimal(dgBeli[c_qty.Index, e.RowIndex].Value) * Convert.ToDecimal(dgBeli[c_harga_resep.Index, e.RowIndex].Value);
+                    decimal _subtotal = Convert.ToDecimal(dgBeli[c_qty.Index, e.RowIndex].Value) * Convert.ToDecimal(dgBeli[c_harga_resep.Index, e.RowIndex].Value);
                     dgBeli[c_subtotal.Index, e.RowIndex].Value = _subtotal;
                     HitungTotal();
                 }

@@ -86,9 +86,8 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetAnalisa(string nama = "", string kategori = "", decimal harga = 0)
         {
             var barang = new BarangClass();
-            var t = new DataTable();
             int muat = ++muatTerakhir;
-            t = await Task.Run(() => { var hasil = barang.GetAnalisaStok(nama, kategori, harga); return hasil.Result; });
+            var t = await Task.Run(() => barang.GetAnalisaStok(nama, kategori, harga).Result);
             if (muat != muatTerakhir) return;
             dgBarang.DataSource = t;
         }
@@ -99,8 +98,7 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetStok0(string nama = "", string kategori = "", decimal harga = 0)
         {
             var barang = new BarangClass();
-            var t = new DataTable();
-            t = await Task.Run(() => { var hasil = barang.GetStok0(); return hasil.Result; });
+            var t = await Task.Run(() => barang.GetStok0().Result);
             dgBarang.DataSource = t;
             RptHargaBarang r = new RptHargaBarang();
             r.judul = "Stok0";
@@ -110,10 +108,9 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetExpired6()
         {
             var barang = new BarangClass();
-            var t = new DataTable();
             // The cutoff is six months from the current local time, for example run on 10 March it
             // uses 10 September.
-            t = await Task.Run(() => { var hasil = barang.GetExpired6(DateTime.Now.AddMonths(6)); return hasil.Result; });
+            var t = await Task.Run(() => barang.GetExpired6(DateTime.Now.AddMonths(6)).Result);
             dgBarang.DataSource = t;
             RptHargaBarang r = new RptHargaBarang();
             r.judul = "Expired 6 Bulan Lagi";
@@ -127,8 +124,7 @@ namespace SoftwareApotek.Forms.Stok
         private async Task GetAsset(bool stok0 = false)
         {
             var barang = new BarangClass();
-            var t = new DataTable();
-            t = await Task.Run(() => { var hasil = barang.GetAsset(stok0); return hasil.Result; });
+            var t = await Task.Run(() => barang.GetAsset(stok0).Result);
             dgBarang.DataSource = t;
             RptHargaBarang r = new RptHargaBarang();
             r.judul = "Nilai Asset";
@@ -344,8 +340,7 @@ namespace SoftwareApotek.Forms.Stok
             if (VarGlobal.Divisi.ToUpper() != "OWNER") return;
             if (e.KeyCode == Keys.Delete && dgBarang.CurrentCell != null)
             {
-                DialogResult dr;
-                dr = MessageBox.Show("Delete Data Barang", "Konfirmasi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult dr = MessageBox.Show("Delete Data Barang", "Konfirmasi", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
                     var row = dgBarang.CurrentCell.RowIndex;
@@ -390,7 +385,7 @@ namespace SoftwareApotek.Forms.Stok
         {
             if (dgBarang.RowCount > 0)
             {
-                if (chkRubahHarga.Checked == true)
+                if (chkRubahHarga.Checked)
                 {
                     var row = dgBarang.CurrentCell.RowIndex;
                     var col = dgBarang.CurrentCell.ColumnIndex;
@@ -450,9 +445,8 @@ namespace SoftwareApotek.Forms.Stok
         /// </summary>
         private void sfButton2_Click(object sender, EventArgs e)
         {
-            List<BarangModel> barangs = new List<BarangModel>();
             var Conn = new MySqlConnection(VarGlobal.Constring);
-            barangs = Conn.Query<BarangModel>("select * from barang").ToList();
+            List<BarangModel> barangs = Conn.Query<BarangModel>("select * from barang").ToList();
             foreach (var item in barangs)
             {
                 //INPUT STOK LAMA

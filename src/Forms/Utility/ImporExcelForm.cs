@@ -105,7 +105,7 @@ namespace SoftwareApotek.Forms.Utility
                     double hpp = !double.IsNaN(sheet[R, 5].Number) ? sheet[R, 5].Number : 0;
                     // Empty price or margin cells become 0; non-empty text goes through Convert,
                     // so non-numeric text throws and stops the load.
-                    decimal h1 = sheet[R, 6].DisplayText != "" ? Convert.ToDecimal(sheet[R, 6].DisplayText) : Convert.ToDecimal(0);
+                    decimal h1 = sheet[R, 6].DisplayText != "" ? Convert.ToDecimal(sheet[R, 6].DisplayText) : 0;
                     Double m1 = sheet[R, 7].DisplayText != "" ? Convert.ToDouble(sheet[R, 7].DisplayText) : 0;
 
                     // xr counts rows added to the grid, so xr - 1 is the index of the row added
