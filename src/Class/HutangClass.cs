@@ -29,12 +29,12 @@ namespace SoftwareApotek.Class
             {
                 using (MySqlConnection konek = new(VarGlobal.Constring))
                 {
-                    string sql1 = "UPDATE tb_beli SET " +
+                    string sqlBeli = "UPDATE tb_beli SET " +
                       "jumlah_dibayar=@jumlah_dibayar," +
                       "jumlah_sisa=@jumlah_sisa," +
                       "status_lunas=@status_lunas where no_faktur=@no_faktur";
 
-                    string sql2 = "INSERT INTO tb_beli_angsuran SET " +
+                    string sqlAngsuran = "INSERT INTO tb_beli_angsuran SET " +
                         "no_faktur=@no_faktur," +
                         "tanggal_bayar=@tanggal_bayar," +
                         "jumlah_bayar=@jumlah_bayar," +
@@ -44,9 +44,9 @@ namespace SoftwareApotek.Class
 
                     try
                     {
-                        konek.Execute(sql1, dataBeli);
+                        konek.Execute(sqlBeli, dataBeli);
                         konek.Execute("DELETE FROM tb_beli_angsuran WHERE no_faktur=@no_faktur", new { no_faktur = dataBeli.no_faktur });
-                        konek.Execute(sql2, angsuran);
+                        konek.Execute(sqlAngsuran, angsuran);
                         TbJurnal jurnal = new();
                         jurnal.Insert(jurnals, konek, null);
 

@@ -286,8 +286,7 @@ namespace SoftwareApotek.Forms.Barang
             {
                 return;
             }
-            // Column 0 is ckode, the item code.
-            string kode = dataGridView1[0, e.RowIndex].Value.ToString();
+            string kode = dataGridView1[ckode.Index, e.RowIndex].Value.ToString();
             Class.BarangClass barangClass = new Class.BarangClass();
 
             Class.BarangModel mdl = barangClass.cariBarang(kode);

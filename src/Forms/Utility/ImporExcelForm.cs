@@ -171,9 +171,9 @@ namespace SoftwareApotek.Forms.Utility
 
             for (int i = 0; i < dgExcel.Rows.Count; i++)
             {
-                // Rows whose first column is empty are skipped, which drops the blank rows
+                // Rows whose code is empty are skipped, which drops the blank rows
                 // produced by the fixed 709-row read.
-                if (dgExcel[0, i].Value.ToString() != "")
+                if (dgExcel[c_inv_code.Index, i].Value.ToString() != "")
                 {
                     barangs.Add(new BarangModel
                     {
