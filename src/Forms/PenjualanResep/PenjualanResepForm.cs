@@ -188,7 +188,9 @@ namespace SoftwareApotek.Forms.PenjualanResep
             }
 
             totalSubtotalDec.DecimalValue = _total;
-            // A chosen surcharge percentage follows the subtotal as items come and go.
+            // A chosen surcharge percentage follows the subtotal as items come and go. The items
+            // carry a comma decimal ("7,5"), so the text is parsed with the id-ID culture; index 0
+            // ("Pilih") is not a number. Example: "7,5" on 200000 gives 0.075 × 200000 = 15000.
             if (comboTambahan.SelectedIndex > 0)
                 tambahanRp.DecimalValue = (decimal)(double.Parse(comboTambahan.Text, new System.Globalization.CultureInfo("id-ID")) / 100) * _total;
             // Total is subtotal plus surcharge plus prescription fee, e.g. 200000 + 15000 + 5000 =
@@ -269,16 +271,10 @@ namespace SoftwareApotek.Forms.PenjualanResep
 
         private void comboTambahan_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The surcharge is stored as an amount taken from the subtotal; HitungTotal takes it
-            // again from the percentage whenever the items change.
+            // HitungTotal takes the surcharge from the chosen percentage, here and whenever the
+            // items change.
             if (comboTambahan.SelectedIndex > 0)
             {
-                System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("id-ID");
-                // The items carry a comma decimal ("7,5"), so the text is parsed with the id-ID
-                // culture; an invariant parse would fail on "7,5". Index 0 ("Pilih") is skipped
-                // because it is not a number. Example: "7,5" on a subtotal of 200000 gives 0.075 ×
-                // 200000 = 15000.
-                tambahanRp.DecimalValue = (decimal)(double.Parse(comboTambahan.Text, culture) / 100) * totalSubtotalDec.DecimalValue;
                 HitungTotal();
             }
         }
